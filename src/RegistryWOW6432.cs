@@ -129,3 +129,13 @@ public static class RegistryWOW6432
 
     }
 }
+
+/// <summary>
+/// The Advapi32 REGSAM access and registry-view flags that RegistryWOW6432 passes as samDesired.
+/// </summary>
+public enum RegSAM
+{
+    QueryValue = 0x0001,
+    WOW64_64Key = 0x0100,
+    WOW64_32Key = 0x0200
+}

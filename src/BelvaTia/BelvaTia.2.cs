@@ -204,6 +204,7 @@ namespace BelvaTia
             //若沒有成功下載
             if (dataDownloaded == null)
             {
+                Env.DownLoadError = true;
                 MessageBox.Show(ResursFile.GetString("msg_CantDL") + Env.CheckItem[4, DllDownLoadingItem], ResursFile.GetString("msg_Download"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 //msg_CantDL = 無法從下列路徑下載檔案;msg_Download = 檔案下載
             }

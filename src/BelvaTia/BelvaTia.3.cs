@@ -701,7 +701,7 @@ namespace BelvaTia
                     sSignedData = (String)CertTool.InvokeMember("RSAP7SignExByCNHex", BindingFlags.InvokeMethod, null, oSignObj, oSignArg);
                     if (String.IsNullOrEmpty(sSignedData))
                     {
-                        int iErr = Convert.ToInt32(CertTool.InvokeMember("GetLastRV", BindingFlags.InvokeMethod, null, o, null));
+                        int iErr = Convert.ToInt32(CertTool.InvokeMember("GetLastRV", BindingFlags.InvokeMethod, null, oSignObj, null));
                         log.Error("簽章失敗:" + Convert.ToString(iErr));
                         System.Windows.Forms.MessageBox.Show(ResursFile.GetString("msg_PKCS7")+ ResursFile.GetString("Failed") + "\n" + Convert.ToString(iErr), ResursFile.GetString("msg_Error"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                         Exten_PWD_Tex.Text = "";

@@ -27,8 +27,8 @@ namespace BelvaTia
         public const int CRYPT_USER_PROTECTED = 0x00000000;
         public const int
          CRYPTUI_WIZ_NO_UI = 0x0001;
-        private Type CertTool = Type.GetTypeFromProgID("JrsysMSCrypto.jrsysMSCapi");
-        private Type CapiTool = Type.GetTypeFromProgID("JrsysMSCrypto.jrsysMSCsp");
+        private Type CertTool = TypeFromProgID("JrsysMSCrypto.jrsysMSCapi");
+        private Type CapiTool = TypeFromProgID("JrsysMSCrypto.jrsysMSCsp");
 
         string Account = "";
         string NetPWD = "";
@@ -61,7 +61,7 @@ namespace BelvaTia
         bool WaitServer;
         int PortTestTime;
 
-        private static readonly ILog log;
+        private static readonly ILog log = LogManager.GetLogger(typeof(BelvaTia));
 
         // for Account_GruBox & Apply_GruBox
         int Account_GruBox_W;
@@ -126,7 +126,10 @@ namespace BelvaTia
 
         int[] protocolArray = new int[5];
         int[] LSRArray = new int[2];
-        static ResourceManager ResursFile;
+        static ResourceManager ResursFile = new ResourceManager("BelvaTia.Lang", typeof(BelvaTia).Assembly);
+        // The program's own folder, where downloads go and whose BelvaTia.exe gives the version.
+        static string DownLoadPath = System.IO.Path.GetDirectoryName(typeof(BelvaTia).Assembly.Location) + System.IO.Path.DirectorySeparatorChar;
+        static string UserSID = GetUserSID();
 
         private IContainer components;
         private TabPage tabPage9;
@@ -565,9 +568,116 @@ namespace BelvaTia
             Account_Lal.Visible = false;
             ID_Lal.Visible = true;
         }
+        private void Account_ComBox1_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            Account_ComBox2.Items.Clear();
+            for (int i = 0; i < Env.Branch.GetLength(1) && Env.Branch[Account_ComBox1.SelectedIndex, i] != null; i++)
+            {
+                Account_ComBox2.Items.Add(Env.Branch[Account_ComBox1.SelectedIndex, i]);
+            }
+            if (Account_ComBox2.Items.Count > 0)
+            {
+                Account_ComBox2.SelectedIndex = 0;
+            }
+        }
+
+        private void Check_Conet_Btn_Click(object sender, EventArgs e)
+        {
+            Envi_Set_DataGriViw.Visible = false;
+            Check_Conet_GruBox1.Visible = true;
+            Check_Conet_GruBox2.Visible = true;
+            if (!BK1.IsBusy)
+            {
+                BK1.RunWorkerAsync();
+            }
+        }
+
+        private void Set_Browser_Btn_Click(object sender, EventArgs e)
+        {
+            ResetIEDefaut();
+        }
+
+        private void QA_Http_Btn_Click(object sender, EventArgs e)
+        {
+            if (string.IsNullOrEmpty(Env.CheckItem[2, 5]))
+            {
+                MessageBox.Show(ResursFile.GetString("msg_NoLink"), ResursFile.GetString("msg_Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            System.Diagnostics.Process.Start(Env.CheckItem[2, 5]);
+        }
+
+        private void ShowMyPC_Btn_Click(object sender, EventArgs e)
+        {
+            FileLink = Env.ShowMyPCURL;
+            OpenFilePatch = DownLoadPath + "ShowMyPC3010.exe";
+            HoldDownLoadBtn(ShowMyPC_Btn);
+        }
+
+        private void TeamViewer_Btn_Click(object sender, EventArgs e)
+        {
+            FileLink = Env.TeamviewerURL[2];
+            OpenFilePatch = DownLoadPath + Env.TeamviewerURL[0];
+            HoldDownLoadBtn(TeamViewer_Btn);
+        }
+
+        // Both download buttons stay disabled and the clicked one gives room to the progress bar
+        // until DownloadCompleteCallback restores them.
+        private void HoldDownLoadBtn(Button Btn)
+        {
+            ShowMyPC_Btn.Enabled = false;
+            TeamViewer_Btn.Enabled = false;
+            Btn.Size = new Size(Btn.Width, Btn.Height - progressBar.Height);
+            progressBar.Location = new Point(Btn.Left, Btn.Bottom);
+            progressBar.Visible = true;
+            ReadyToDownLoad();
+        }
         #endregion Event
 
         #region Method
+
+        /// <summary>
+        /// The COM type of a ProgID; where the runtime has no COM activation (Mono), the class of
+        /// that name in the JrsysMSCrypto assembly, or null when it is not there.
+        /// </summary>
+        private static Type TypeFromProgID(string progID)
+        {
+            try
+            {
+                return Type.GetTypeFromProgID(progID);
+            }
+            catch (NotImplementedException)
+            {
+                return Type.GetType(progID + ", JrsysMSCrypto");
+            }
+        }
+
+        /// <summary>
+        /// The current user's SID; Mono has no SIDs, so there the account name stands in for it.
+        /// </summary>
+        private static string GetUserSID()
+        {
+            try
+            {
+                return WindowsIdentity.GetCurrent().User.Value;
+            }
+            catch (NotImplementedException)
+            {
+                return WindowsIdentity.GetCurrent().Name;
+            }
+        }
+
+        [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
+        public struct CRYPTUI_WIZ_IMPORT_SRC_INFO
+        {
+            public int dwSize;
+            public int dwSubjectChoice;
+            [MarshalAs(UnmanagedType.LPWStr)]
+            public string pwszFileName;
+            public int dwFlags;
+            [MarshalAs(UnmanagedType.LPWStr)]
+            public string pwszPassword;
+        }
 
         /// <summary>
         /// SetLastError lets the Win32 error code be read through Marshal.GetLastWin32Error after

@@ -15,7 +15,7 @@ namespace BelvaTia
         {
             // The comparison is exact and case-sensitive. A null LANG does not throw; it matches
             // neither branch and gets the empty result.
-            if (BelvaTia.Env.LANG == "zh-TW")
+            if (Env.LANG == "zh-TW")
             {
                 switch (ErCode)
                 {
@@ -91,7 +91,7 @@ namespace BelvaTia
                         return "【其他錯誤】"; break;
                 }
             }
-            else if (BelvaTia.Env.LANG == "en-US")
+            else if (Env.LANG == "en-US")
             {
                 // The case numbers here must stay the same as in the zh-TW switch, so that
                 // switching language never turns a known code into the generic text.
@@ -184,7 +184,7 @@ namespace BelvaTia
         {
             // Only 0, 5, 4312, 2148081675 and 2148081668 have their own text. Every other code,
             // negative ones included, falls to the generic other-error message.
-            if (BelvaTia.Env.LANG == "zh-TW")
+            if (Env.LANG == "zh-TW")
             {
                 switch (ErCode)
                 {
@@ -202,7 +202,7 @@ namespace BelvaTia
                         return "【其他錯誤】"; break;
                 }
             }
-            else if (BelvaTia.Env.LANG == "en-US")
+            else if (Env.LANG == "en-US")
             {
                 switch (ErCode)
                 {

@@ -116,6 +116,40 @@ namespace BelvaTia
 			RegistryWOW6432.SetRegKey64(RegHive.HKEY_CURRENT_USER, "SOFTWARE\\Classes\\TypeLib\\{865717BD-40DF-4162-836F-426EBF773167}\\1.0\\HELPDIR", "", "C:\\BelvaTia\\");
 		}
 		/// <summary>
+		/// Registers the 32-bit MSCrypto COM classes, the twin of RegJrsysMSCrypto64, under the
+		/// current user's Classes key with Registry.SetValue. All of them live in
+		/// C:\BelvaTia\JrsysMSCrypto.dll and share the type library that CheckEvn looks for.
+		/// </summary>
+		private void RegJrsysMSCrypto()
+		{
+			string[,] Classes = {
+				{ "{3E638497-5F1F-4DEA-A9E2-F512F79934C5}", "jrsysSmartCard" },
+				{ "{049CCCEE-F74A-4D06-8579-ED2882731035}", "jrsysPKCS11" },
+				{ "{2AB6EF9B-B351-4815-AC2D-C891780AC4FF}", "jrsysUtils" },
+				{ "{5434D9A8-2B40-4514-AD05-7225C5A4606F}", "jrsysCertificate" },
+				{ "{2461486C-3CF4-4259-B9EE-58FB4D1E7874}", "jrsysMSCsp" },
+				{ "{8FA5BE62-FD16-4133-8A41-B883C050C12E}", "jrsysMSCapi" },
+				{ "{ED55D3D0-BDA0-4C42-95ED-88FD808298F1}", "jrsysCrypto" }
+			};
+			for (int i = 0; i < Classes.GetLength(0); i++)
+			{
+				string CLSIDKey = "HKEY_CURRENT_USER\\SOFTWARE\\Classes\\CLSID\\" + Classes[i, 0];
+				Microsoft.Win32.Registry.SetValue(CLSIDKey, "", Classes[i, 1] + " Class");
+				Microsoft.Win32.Registry.SetValue(CLSIDKey + "\\Implemented Categories\\{7DD95801-9882-11CF-9FA9-00AA006C42C4}", "", "");
+				Microsoft.Win32.Registry.SetValue(CLSIDKey + "\\Implemented Categories\\{7DD95802-9882-11CF-9FA9-00AA006C42C4}", "", "");
+				Microsoft.Win32.Registry.SetValue(CLSIDKey + "\\InprocServer32", "", "C:\\BelvaTia\\JrsysMSCrypto.dll");
+				Microsoft.Win32.Registry.SetValue(CLSIDKey + "\\InprocServer32", "ThreadingModel", "Apartment");
+				Microsoft.Win32.Registry.SetValue(CLSIDKey + "\\ProgID", "", "JrsysMSCrypto." + Classes[i, 1] + ".1");
+				Microsoft.Win32.Registry.SetValue(CLSIDKey + "\\Programmable", "", "");
+				Microsoft.Win32.Registry.SetValue(CLSIDKey + "\\TypeLib", "", "{0DEE7654-5528-48D2-9AF0-EBB88FC36644}");
+				Microsoft.Win32.Registry.SetValue(CLSIDKey + "\\VersionIndependentProgID", "", "JrsysMSCrypto." + Classes[i, 1]);
+			}
+			Microsoft.Win32.Registry.SetValue("HKEY_CURRENT_USER\\SOFTWARE\\Classes\\TypeLib\\{0DEE7654-5528-48D2-9AF0-EBB88FC36644}\\1.0", "", "JrsysMSCrypto 1.0 Type Library");
+			Microsoft.Win32.Registry.SetValue("HKEY_CURRENT_USER\\SOFTWARE\\Classes\\TypeLib\\{0DEE7654-5528-48D2-9AF0-EBB88FC36644}\\1.0\\0\\win32", "", "C:\\BelvaTia\\JrsysMSCrypto.dll");
+			Microsoft.Win32.Registry.SetValue("HKEY_CURRENT_USER\\SOFTWARE\\Classes\\TypeLib\\{0DEE7654-5528-48D2-9AF0-EBB88FC36644}\\1.0\\FLAGS", "", "0");
+			Microsoft.Win32.Registry.SetValue("HKEY_CURRENT_USER\\SOFTWARE\\Classes\\TypeLib\\{0DEE7654-5528-48D2-9AF0-EBB88FC36644}\\1.0\\HELPDIR", "", "C:\\BelvaTia\\");
+		}
+		/// <summary>
 		/// Registers the CTSPKIToolCOM control under the current user. It writes the AppID, the
 		/// CLSID, both ProgIDs, one interface and its type library. Registry.SetValue creates any
 		/// missing keys along each path and writes string values. It runs in the registry view of
@@ -162,4 +196,19 @@ namespace BelvaTia
 			Microsoft.Win32.Registry.SetValue("HKEY_CURRENT_USER\\SOFTWARE\\Classes\\TypeLib\\{5C9F7DCD-737C-47C9-A65E-DEA69B73ACE2}\\1.0\\HELPDIR", "", "C:\\BelvaTia\\");
 		}
     }
+
+	static class Program
+	{
+		/// <summary>
+		/// 應用程式的主要進入點。
+		/// </summary>
+		[STAThread]
+		static void Main()
+		{
+			log4net.Config.XmlConfigurator.Configure();
+			Application.EnableVisualStyles();
+			Application.SetCompatibleTextRenderingDefault(false);
+			Application.Run(new BelvaTia());
+		}
+	}
 }
