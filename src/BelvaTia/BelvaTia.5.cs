@@ -340,6 +340,8 @@ namespace BelvaTia
         #region 系統檢測PING&PORT
         private void BK1_DoWork(object sender, DoWorkEventArgs e)
         {
+            // The trading server's address comes from the appSettings of App.config.
+            string TradeServerIP = System.Configuration.ConfigurationManager.AppSettings["TradeServerIP"];
             // The progress percentage carries a status code (1 green, 2 yellow, 3 red), and the
             // user state names the light to update. ReportProgress throws unless the worker has
             // WorkerReportsProgress enabled.
@@ -355,14 +357,14 @@ namespace BelvaTia
             PortTestTime = 900;
             BK1.ReportProgress(PortTest("www.trade-portal.example", 443), "1_3");
 
-            BK1.ReportProgress(PingTest("203.0.113.12"), "2_1");
-            BK1.ReportProgress(PingTest("203.0.113.12"), "2_1");
-            BK1.ReportProgress(PingTest("203.0.113.12"), "2_1");
-            BK1.ReportProgress(PingTest("203.0.113.12"), "2_1");
-            BK1.ReportProgress(PortTest("203.0.113.12", 80), "2_2");
-            BK1.ReportProgress(PortTest("203.0.113.12", 443), "2_3");
-            BK1.ReportProgress(PortTest("203.0.113.12", 943), "2_4");
-            BK1.ReportProgress(PortTest("203.0.113.12", 4530), "2_5");
+            BK1.ReportProgress(PingTest(TradeServerIP), "2_1");
+            BK1.ReportProgress(PingTest(TradeServerIP), "2_1");
+            BK1.ReportProgress(PingTest(TradeServerIP), "2_1");
+            BK1.ReportProgress(PingTest(TradeServerIP), "2_1");
+            BK1.ReportProgress(PortTest(TradeServerIP, 80), "2_2");
+            BK1.ReportProgress(PortTest(TradeServerIP, 443), "2_3");
+            BK1.ReportProgress(PortTest(TradeServerIP, 943), "2_4");
+            BK1.ReportProgress(PortTest(TradeServerIP, 4530), "2_5");
         }
 
         /// <summary>

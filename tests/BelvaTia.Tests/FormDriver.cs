@@ -135,6 +135,36 @@ namespace BelvaTia.Tests
             return met;
         }
 
+        public void Select(string combo, int index)
+        {
+            OnUi(() => Get<ComboBox>(combo).SelectedIndex = index);
+        }
+
+        /// <summary>Logs in on the login tab: account mode (business type 1 securities, 0 offshore)
+        /// or, with id, national-ID mode.</summary>
+        public void LogIn(string account, string password, bool id = false, int businessType = 1)
+        {
+            Click(id ? "ID__RaBox" : "Account_RaBox");
+            if (!id)
+                Select("Account_ComBox1", businessType);
+            SetText("Account_Text", account);
+            SetText("NetPWD_Text", password);
+            Click("Log_In_Btn");
+        }
+
+        public string[] Pages(string tabControl)
+        {
+            string[] names = null;
+            OnUi(() =>
+            {
+                TabControl tabs = Get<TabControl>(tabControl);
+                names = new string[tabs.TabPages.Count];
+                for (int i = 0; i < names.Length; i++)
+                    names[i] = tabs.TabPages[i].Name;
+            });
+            return names;
+        }
+
         public void Dispose()
         {
             OnUi(() =>

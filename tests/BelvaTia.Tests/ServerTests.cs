@@ -1,0 +1,209 @@
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace BelvaTia.Tests
+{
+    /// <summary>
+    /// The jobs that talk to the brokerage, run against the server stand-in (stubs/BrokerServer)
+    /// and its data file.
+    /// </summary>
+    [Collection("UI")]
+    public class ServerTests
+    {
+        [Fact]
+        public void Start_ChecksTheEnvironmentListsBranchesAndPassesTheVersionGate()
+        {
+            using (FormDriver ui = new FormDriver())
+            {
+                Assert.DoesNotContain(ui.TakeMessages(), m => !m.Contains("NotImplementedException"));
+                FormDriver.OnUi(() =>
+                {
+                    DataGridView grid = ui.Get<DataGridView>("Envi_Set_DataGriViw");
+                    Assert.Equal(25, grid.Rows.Count);
+                    Assert.Equal("檢查 JrsysMSCrypto.dll", grid.Rows[0].Cells[0].Value);
+                    Assert.Equal("尚未安裝", grid.Rows[0].Cells[1].Value);
+                    Assert.Equal("尚未設定", grid.Rows[5].Cells[1].Value);
+                    Assert.Equal(new[] { "920-台北", "921-台中" }, ui.Get<ComboBox>("Account_ComBox2").Items.Cast<string>());
+                });
+                ui.Select("Account_ComBox1", 0);
+                Assert.Equal("930-複委託", ui.Text("Account_ComBox2"));
+            }
+        }
+
+        [Fact]
+        public void LogIn_ByShortAccount_PadsItShowsTheTabsAccountsAndCertificateStatus()
+        {
+            using (FormDriver ui = new FormDriver())
+            {
+                ui.TakeMessages();
+                ui.LogIn("1234", "abc123");
+                Assert.Empty(ui.TakeMessages());
+                Assert.Equal(new[] { "tabPage4", "tabPage5", "tabPage6", "tabPage8", "tabPage7", "tabPage11" }, ui.Pages("Extern_TabControl"));
+                Assert.Equal("0001234", ui.Text("Account_Text"));
+                Assert.Equal("A123456789", ui.Text("Aply_ID_Tex"));
+                Assert.Equal("未知", ui.Text("CertStatus_Status_Tex"));
+                FormDriver.OnUi(() =>
+                {
+                    Assert.Equal(new[] { "證-920-0001234", "證-921-0005678", "期-920-0009876" }, ui.Get<ComboBox>("PWD_Net_ComBox").Items.Cast<string>());
+                    Assert.Equal(2, ui.Get<ComboBox>("PWD_Mail_ComBox").Items.Count);
+                    Assert.Equal("wang@mail.example", ui.Get<TextBox>("PWD_Mail_Text3").Text);
+                    Assert.True(ui.Get<Button>("Apply_Btn").Enabled);
+                    Assert.False(ui.Get<Button>("Exten_Date_Btn").Enabled);
+                });
+            }
+        }
+
+        [Fact]
+        public void LogIn_ByNationalId_TakesItInCapitals()
+        {
+            using (FormDriver ui = new FormDriver())
+            {
+                ui.TakeMessages();
+                ui.LogIn("a123456789", "abc123", id: true);
+                Assert.Empty(ui.TakeMessages());
+                Assert.Equal("A123456789", ui.Text("Account_Text"));
+                Assert.Equal("tabPage4", ui.Pages("Extern_TabControl")[0]);
+            }
+        }
+
+        [Fact]
+        public void LogIn_Refused_KeepsTheAccountOnlyForAWrongPassword()
+        {
+            using (FormDriver ui = new FormDriver())
+            {
+                ui.TakeMessages();
+                ui.LogIn("0001234", "wrong1");
+                Assert.Equal(new[] { "錯誤|Error Code：20204\n密碼錯誤" }, ui.TakeMessages());
+                Assert.Equal("0001234", ui.Text("Account_Text"));
+                Assert.Equal("", ui.Text("NetPWD_Text"));
+
+                ui.LogIn("7654321", "abc123");
+                Assert.Equal(new[] { "錯誤|Error Code：20201\n查無此帳號" }, ui.TakeMessages());
+                Assert.Equal("", ui.Text("Account_Text"));
+                Assert.Equal(new[] { "tabPage13", "tabPage11" }, ui.Pages("Extern_TabControl"));
+            }
+        }
+
+        [Fact]
+        public void LogIn_WithLettersOtherThanAsciiOrDigits_IsRefusedBeforeAnyCall()
+        {
+            using (FormDriver ui = new FormDriver())
+            {
+                ui.TakeMessages();
+                ui.LogIn("12-34", "abc123");
+                Assert.Equal(new[] { "訊息|請輸入英文或數字" }, ui.TakeMessages());
+                Assert.Equal("", ui.Text("Account_Text"));
+            }
+        }
+
+        [Fact]
+        public void NetPassword_ChangeIsAcceptedAndTheNewOneLogsIn()
+        {
+            using (FormDriver ui = new FormDriver())
+            {
+                ui.LogIn("0001234", "abc123");
+                ui.TakeMessages();
+                ui.Select("PWD_Net_ComBox", 2);
+                ui.SetText("PWD_Net_Text1", "fut987");
+                ui.SetText("PWD_Net_Text2", "fut988");
+                ui.SetText("PWD_Net_Text3", "fut988");
+                ui.SetText("Last5ID_Net_Text", "56789");
+                ui.Click("PWD_Net_Btn");
+                Assert.Equal(new[] { "訊息|網路交易密碼變更成功" }, ui.TakeMessages());
+                Assert.Equal("", ui.Text("PWD_Net_Text1"));
+            }
+            using (FormDriver ui = new FormDriver())
+            {
+                ui.TakeMessages();
+                ui.LogIn("a123456789", "fut988", id: true);
+                Assert.Empty(ui.TakeMessages());
+            }
+        }
+
+        [Fact]
+        public void NetPassword_NewPasswordsThatDifferOrHoldOtherCharacters_AreRefused()
+        {
+            using (FormDriver ui = new FormDriver())
+            {
+                ui.LogIn("0001234", "abc123");
+                ui.TakeMessages();
+                ui.SetText("PWD_Net_Text1", "abc123");
+                ui.SetText("PWD_Net_Text2", "abc-124");
+                ui.SetText("PWD_Net_Text3", "abc-124");
+                ui.Click("PWD_Net_Btn");
+                ui.SetText("PWD_Net_Text2", "abc124");
+                ui.SetText("PWD_Net_Text3", "abc125");
+                ui.Click("PWD_Net_Btn");
+                Assert.Equal(new[] { "訊息|請輸入英文或數字", "訊息|兩次輸入的密碼不同" }, ui.TakeMessages());
+                Assert.Equal("", ui.Text("PWD_Net_Text3"));
+            }
+        }
+
+        [Fact]
+        public void VoicePassword_ChangeChecksTheIdAndThenChangesIt()
+        {
+            using (FormDriver ui = new FormDriver())
+            {
+                ui.LogIn("0001234", "abc123");
+                ui.TakeMessages();
+                ui.Select("PWD_Sound_ComBox", 1);
+                foreach (string last5 in new[] { "11111", "56789" })
+                {
+                    ui.SetText("PWD_Sound_Text1", "5678");
+                    ui.SetText("PWD_Sound_Text2", "8765");
+                    ui.SetText("PWD_Sound_Text3", "8765");
+                    ui.SetText("Last5ID_Sound_Text", last5);
+                    ui.Click("PWD_Sound_Btn");
+                }
+                Assert.Equal(new[] { "錯誤|身分證後五碼錯誤", "訊息|語音密碼變更成功" }, ui.TakeMessages());
+            }
+        }
+
+        [Fact]
+        public void FirstLogIn_AsksForANewPasswordAndLogsOutAfterIt()
+        {
+            using (FormDriver ui = new FormDriver())
+            {
+                ui.TakeMessages();
+                ui.LogIn("2222", "new222", businessType: 0);
+                Assert.Equal(new[] { "訊息|首次登入，請先變更網路交易密碼" }, ui.TakeMessages());
+                Assert.Equal(new[] { "tabPage7", "tabPage11" }, ui.Pages("Extern_TabControl"));
+                ui.SetText("PWD_Net_Text1", "new222");
+                ui.SetText("PWD_Net_Text2", "new333");
+                ui.SetText("PWD_Net_Text3", "new333");
+                ui.SetText("Last5ID_Net_Text", "56789");
+                ui.Click("PWD_Net_Btn");
+                Assert.Equal(new[] { "訊息|密碼變更成功，請以新密碼重新登入" }, ui.TakeMessages());
+                Assert.Equal(new[] { "tabPage13", "tabPage11" }, ui.Pages("Extern_TabControl"));
+            }
+        }
+
+        [Fact]
+        public void ConnectionCheck_LightsTheStandInsPortsGreen()
+        {
+            using (FormDriver ui = new FormDriver())
+            {
+                ui.Click("Check_Conet_Btn");
+                Assert.True(ui.WaitFor(() => !ui.Get<System.ComponentModel.BackgroundWorker>("BK1").IsBusy, 60));
+                FormDriver.OnUi(() =>
+                {
+                    Assert.True(ui.Get<GroupBox>("Check_Conet_GruBox2").Visible || !ui.Get<DataGridView>("Envi_Set_DataGriViw").Visible);
+                    foreach (string light in new[] { "1_2", "1_3", "2_2", "2_3", "2_4", "2_5" })
+                    {
+                        Bitmap image = (Bitmap)ui.Get<PictureBox>("Check_Conet_Light" + light).Image;
+                        Assert.Equal(Color.LimeGreen.ToArgb(), image.GetPixel(5, 5).ToArgb());
+                    }
+                });
+            }
+        }
+
+        [Fact]
+        public void TimeSync_ConnectsToTheStandInTimeServer()
+        {
+            Assert.True(new TimeSync.NTPClient("time1.tradeportal.example").Connect(true));
+            Assert.False(new TimeSync.NTPClient("www.broker.example.invalid").Connect(true));
+        }
+    }
+}
