@@ -2,9 +2,10 @@
 // Mono's registry and certificate stores are empty on a new machine, so this script, run with
 // Mono's `csharp` before the program or the tests start, writes the registry values a Windows 7
 // PC with IE and .NET 4.8 holds and the program reads at start, and makes the user's personal
-// certificate store, which Windows always has. What is already there is left alone.
+// certificate store and desktop folder, which Windows always has. What is already there is left alone.
 using Microsoft.Win32;
 using System.Diagnostics;
+using System.IO;
 using System.Security.Cryptography.X509Certificates;
 
 static class WindowsRegistry
@@ -45,3 +46,4 @@ WindowsRegistry.SetIfMissing(@"HKEY_CURRENT_USER\Software\Microsoft\Windows\Curr
 var store = new X509Store(StoreName.My, StoreLocation.CurrentUser);
 store.Open(OpenFlags.ReadWrite);
 store.Close();
+var desktop = Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));

@@ -338,10 +338,11 @@ namespace BelvaTia
         #endregion
 
         #region 系統檢測PING&PORT
+        // The trading server's address, from the appSettings of App.config, read at start.
+        static readonly string TradeServerIP = System.Configuration.ConfigurationManager.AppSettings["TradeServerIP"];
+
         private void BK1_DoWork(object sender, DoWorkEventArgs e)
         {
-            // The trading server's address comes from the appSettings of App.config.
-            string TradeServerIP = System.Configuration.ConfigurationManager.AppSettings["TradeServerIP"];
             // The progress percentage carries a status code (1 green, 2 yellow, 3 red), and the
             // user state names the light to update. ReportProgress throws unless the worker has
             // WorkerReportsProgress enabled.

@@ -303,7 +303,8 @@ string CertIssue(IFormCollection f, bool renew)
         req.CertificateExtensions.Add(new X509KeyUsageExtension(X509KeyUsageFlags.DigitalSignature | X509KeyUsageFlags.NonRepudiation | X509KeyUsageFlags.KeyEncipherment, true));
         byte[] serial = RandomNumberGenerator.GetBytes(16);
         serial[0] &= 0x7F;
-        cert = req.Create(issuer, DateTimeOffset.Now.AddMinutes(-5), DateTimeOffset.Now.AddDays(data.CertDays), serial);
+        DateTimeOffset notBefore = DateTimeOffset.Now.AddMinutes(-5) < issuer.NotBefore ? issuer.NotBefore : DateTimeOffset.Now.AddMinutes(-5);
+        cert = req.Create(issuer, notBefore, DateTimeOffset.Now.AddDays(data.CertDays), serial);
     }
     catch (Exception)
     {

@@ -28,7 +28,10 @@ namespace BelvaTia.Tests
                 watcher = new System.Windows.Forms.Timer { Interval = 100 };
                 watcher.Tick += delegate { CloseMessageBoxes(); };
                 watcher.Start();
+                // As Application.Run does: BackgroundWorker events come back to this thread.
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
                 Form = new global::BelvaTia.BelvaTia();
+                Form.Show();
             });
         }
 

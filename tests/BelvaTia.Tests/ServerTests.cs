@@ -186,7 +186,7 @@ namespace BelvaTia.Tests
             using (FormDriver ui = new FormDriver())
             {
                 ui.Click("Check_Conet_Btn");
-                Assert.True(ui.WaitFor(() => !ui.Get<System.ComponentModel.BackgroundWorker>("BK1").IsBusy, 60));
+                Assert.True(ui.WaitFor(() => !ui.Get<System.ComponentModel.BackgroundWorker>("BK1").IsBusy && ui.Get<PictureBox>("Check_Conet_Light2_5").Image != null, 60));
                 FormDriver.OnUi(() =>
                 {
                     Assert.True(ui.Get<GroupBox>("Check_Conet_GruBox2").Visible || !ui.Get<DataGridView>("Envi_Set_DataGriViw").Visible);
