@@ -16,12 +16,12 @@ namespace BelvaTia.Tests
         private static readonly string Desktop = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
 
         /// <summary>Logs in and applies for a certificate on the apply tab, as a user does.</summary>
-        private static void Apply(FormDriver ui, string account, string password)
+        internal static void Apply(FormDriver ui, string account, string password)
         {
             ui.LogIn(account, password);
             ui.SetText("Aply_CertPWD_Tex", password);
             ui.Click("Apply_Btn");
-            Assert.True(ui.WaitFor(() => !ui.Get<System.ComponentModel.BackgroundWorker>("ApplyBK").IsBusy && !ui.Get<ProgressBar>("Apply_progressBar").Visible));
+            Assert.True(ui.WaitFor(() => !ui.Get<System.ComponentModel.BackgroundWorker>("ApplyBK").IsBusy && ui.Get<TextBox>("CertStatus_SN_Tex").Text != ""));
         }
 
         private static X509Certificate2 InStore(string serial)
