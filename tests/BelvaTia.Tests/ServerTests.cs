@@ -200,6 +200,49 @@ namespace BelvaTia.Tests
         }
 
         [Fact]
+        public void EnvironmentSetup_SetsIeAndTlsRegistersTheComponentAndDownloadsIt()
+        {
+            string dll = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(global::BelvaTia.BelvaTia).Assembly.Location), "JrsysMSCrypto.dll");
+            System.IO.File.Delete(dll);
+            using (FormDriver ui = new FormDriver())
+            {
+                ui.Click("Envi_Set_Btn");
+                FormDriver.OnUi(() =>
+                {
+                    DataGridView grid = ui.Get<DataGridView>("Envi_Set_DataGriViw");
+                    Assert.Equal("已加入", grid.Rows[2].Cells[1].Value);
+                    for (int i = 5; i < 22; i++)
+                        Assert.Equal("已設定", grid.Rows[i].Cells[1].Value);
+                    Assert.Equal(new object[] { "啟用 TLS 1.1", "已設定", "啟用 TLS 1.2", "已設定" },
+                        new[] { grid.Rows[23].Cells[0].Value, grid.Rows[23].Cells[1].Value, grid.Rows[24].Cells[0].Value, grid.Rows[24].Cells[1].Value });
+                });
+                Assert.Equal(@"C:\BelvaTia\JrsysMSCrypto.dll", Microsoft.Win32.Registry.GetValue(@"HKEY_CURRENT_USER\SOFTWARE\Classes\TypeLib\{0DEE7654-5528-48D2-9AF0-EBB88FC36644}\1.0\0\win32", "", null));
+                Assert.True(ui.WaitFor(() => System.IO.File.Exists(dll) && new System.IO.FileInfo(dll).Length > 0));
+                Assert.Equal("1.0.0.10", System.Diagnostics.FileVersionInfo.GetVersionInfo(dll).FileVersion);
+            }
+        }
+
+        [Fact]
+        public void ShowMyPC_DownloadsWithProgressThenRestoresTheButtons()
+        {
+            string file = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(global::BelvaTia.BelvaTia).Assembly.Location), "ShowMyPC3010.exe");
+            System.IO.File.Delete(file);
+            using (FormDriver ui = new FormDriver())
+            {
+                int height = 0;
+                FormDriver.OnUi(() => height = ui.Get<Button>("ShowMyPC_Btn").Height);
+                ui.TakeMessages();
+                ui.Click("ShowMyPC_Btn");
+                FormDriver.OnUi(() => Assert.False(ui.Get<Button>("TeamViewer_Btn").Enabled));
+                Assert.True(ui.WaitFor(() => ui.Get<Button>("ShowMyPC_Btn").Height == height));
+                Assert.Equal("Stand-in download: ShowMyPC3010.exe\n", System.IO.File.ReadAllText(file));
+                // The installer is a stand-in file that this machine cannot start.
+                Assert.True(ui.WaitFor(() => ui.Messages.Count == 2, 10));
+                Assert.Equal(new[] { "檔案下載|ShowMyPC 下載完成", "錯誤|無法開啟檔案" }, ui.TakeMessages());
+            }
+        }
+
+        [Fact]
         public void TimeSync_ConnectsToTheStandInTimeServer()
         {
             Assert.True(new TimeSync.NTPClient("time1.tradeportal.example").Connect(true));

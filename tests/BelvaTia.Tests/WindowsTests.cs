@@ -108,6 +108,17 @@ namespace BelvaTia.Tests
                     Thread.Sleep(100);
                 Assert.All(expected, u => Assert.Contains(u, Lines("BELVATIA_BROWSER_LOG")));
 
+                FormDriver.OnUi(() =>
+                {
+                    DataGridView grid = ui.Get<DataGridView>("Envi_Set_DataGriViw");
+                    grid.CurrentCell = grid.Rows[22].Cells[1];
+                    Assert.Equal("本機安控元件", grid.CurrentRow.Cells[0].Value);
+                    typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(1, 22) });
+                });
+                for (int i = 0; i < 100 && Array.FindAll(Lines("BELVATIA_BROWSER_LOG"), u => u == expected[1]).Length < 2; i++)
+                    Thread.Sleep(100);
+                Assert.Equal(2, Array.FindAll(Lines("BELVATIA_BROWSER_LOG"), u => u == expected[1]).Length);
+
                 SetEnv("JryrsLSRURL", new string[3]);
                 ui.Click("DL_LSR");
                 Assert.Equal(new[] { "錯誤|未設定下載連結" }, ui.TakeMessages());
