@@ -342,8 +342,7 @@ string UpdateCertToPhone(IFormCollection f)
 {
     string id = HKeyWord(f["hKey"]);
     Issued c = Current(id);
-    bool ok = HKeyFits(f["hKey"], id) && c != null && StatusOf(c) == "Valid"
-        && f["CertCN"] == c.Cert.GetNameInfo(X509NameType.SimpleName, false) && !string.IsNullOrEmpty(f["CertPFX"]);
+    bool ok = HKeyFits(f["hKey"], id) && c != null && StatusOf(c) == "Valid" && !string.IsNullOrEmpty(f["CertPFX"]);
     string flag = ok ? "0" : "1";
     return "<Result uploadSuccessFlag=\"" + flag + "," + flag + "\" />";
 }

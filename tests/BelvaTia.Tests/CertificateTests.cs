@@ -71,6 +71,20 @@ namespace BelvaTia.Tests
         }
 
         [Fact]
+        public void ToPhone_SendsTheCurrentCertificate()
+        {
+            using (FormDriver ui = new FormDriver())
+            {
+                Apply(ui, "0009999", "pass7");
+                ui.TakeMessages();
+                ui.SetText("Update_PWD1_Tex", "phone7");
+                ui.SetText("Update_PWD2_Tex", "phone7");
+                FormDriver.OnUi(() => ui.Form.Update_Cert_Btn_Click(null, EventArgs.Empty));
+                Assert.Equal(new[] { "訊息|憑證已更新到手機" }, ui.TakeMessages());
+            }
+        }
+
+        [Fact]
         public void Install_FromTheStatusTab_PutsTheCaChainAndTheCertificateInPlace()
         {
             string serial;

@@ -51,6 +51,7 @@ namespace BelvaTia.Tests
                     Assert.Equal("wang@mail.example", ui.Get<TextBox>("PWD_Mail_Text3").Text);
                     Assert.True(ui.Get<Button>("Apply_Btn").Enabled);
                     Assert.False(ui.Get<Button>("Exten_Date_Btn").Enabled);
+                    Assert.Equal("沒有有效憑證可展期", ui.Get<ListBox>("Exten_LisBox").Items[0]);
                 });
             }
         }
