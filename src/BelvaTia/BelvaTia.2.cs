@@ -134,6 +134,10 @@ namespace BelvaTia
 
             #region "取得使用者目前狀態資料，顯示於清單中"
 
+            while (CheckDownloading && !Env.DownLoadError)
+            {
+                Thread.Sleep(900);
+            }
             CheckEvn();
             Envi_Set_Btn.Enabled = true;
             #endregion

@@ -300,11 +300,10 @@ namespace BelvaTia
 
             try
             {
-                // The CN is built from the server-side ID and appended to subjectDN before the CSR
-                // is generated.
+                // The CN is built from the server-side ID and appended to a copy of subjectDN for
+                // this request.
                 StringBuilder sb = new StringBuilder(subjectDN);
                 sb.Append(",CN=" + Env.ID + " Example Brokerage");
-                subjectDN = sb.ToString();
                 //產生 private key 與憑證請求檔(.csr is a Certificate Signing Request)
                 object o = Activator.CreateInstance(CapiTool);
 
@@ -315,7 +314,7 @@ namespace BelvaTia
                         providerName,
                         containerName,
                         providerType,
-                        subjectDN,
+                        sb.ToString(),
                         keyLen,
                         keySpec,
                         keyFlag,
@@ -654,7 +653,6 @@ namespace BelvaTia
 
                     StringBuilder sb = new StringBuilder(subjectDN);
                     sb.Append(",CN=" + Env.ID + " Example Brokerage");
-                    subjectDN = sb.ToString();
                     object o = Activator.CreateInstance(CapiTool);
 
                     //登入成功後，containerName 用 guid 亂數產生
@@ -666,7 +664,7 @@ namespace BelvaTia
                         providerName,
                         containerName,
                         providerType,
-                        subjectDN,
+                        sb.ToString(),
                         keyLen,
                         keySpec,
                         keyFlag,

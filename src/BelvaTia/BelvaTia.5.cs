@@ -376,6 +376,20 @@ namespace BelvaTia
         {
             switch (e.UserState.ToString())
             {
+                case "1_1":
+                    switch (e.ProgressPercentage)
+                    {
+                        case 1:
+                            Check_Conet_Light1_1.Image = global::BelvaTia.Properties.Resources.Green;
+                            break;
+                        case 2:
+                            Check_Conet_Light1_1.Image = global::BelvaTia.Properties.Resources.Yellor;
+                            break;
+                        case 3:
+                            Check_Conet_Light1_1.Image = global::BelvaTia.Properties.Resources.Red;
+                            break;
+                    }
+                    break;
                 case "1_2":
                     switch (e.ProgressPercentage)
                     {
@@ -401,6 +415,20 @@ namespace BelvaTia
                             break;
                         case 3:
                             Check_Conet_Light1_3.Image = global::BelvaTia.Properties.Resources.Red;
+                            break;
+                    }
+                    break;
+                case "2_1":
+                    switch (e.ProgressPercentage)
+                    {
+                        case 1:
+                            Check_Conet_Light2_1.Image = global::BelvaTia.Properties.Resources.Green;
+                            break;
+                        case 2:
+                            Check_Conet_Light2_1.Image = global::BelvaTia.Properties.Resources.Yellor;
+                            break;
+                        case 3:
+                            Check_Conet_Light2_1.Image = global::BelvaTia.Properties.Resources.Red;
                             break;
                     }
                     break;
@@ -475,7 +503,7 @@ namespace BelvaTia
                 string data = "";
 
                 int timeout = 1600;
-                int Ttl = 300;
+                int Ttl = 255;
                 byte[] buffer = Encoding.ASCII.GetBytes(data);
                 PingOptions po = new PingOptions();
 

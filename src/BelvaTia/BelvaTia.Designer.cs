@@ -1150,6 +1150,7 @@ namespace BelvaTia
             this.Apply_CN_Lab.Size = new System.Drawing.Size(62, 12);
             this.Apply_CN_Lab.TabIndex = 5;
             this.Apply_CN_Lab.Text = "憑證名稱：";
+            this.Apply_CN_Lab.Visible = false;
             // 
             // Apply_CN_Tex
             // 
@@ -1168,6 +1169,7 @@ namespace BelvaTia
             this.Apply_SN_Lab.Size = new System.Drawing.Size(62, 12);
             this.Apply_SN_Lab.TabIndex = 7;
             this.Apply_SN_Lab.Text = "憑證序號：";
+            this.Apply_SN_Lab.Visible = false;
             // 
             // Apply_SN_Tex
             // 
@@ -1186,6 +1188,7 @@ namespace BelvaTia
             this.Apply_Date_Lab.Size = new System.Drawing.Size(62, 12);
             this.Apply_Date_Lab.TabIndex = 9;
             this.Apply_Date_Lab.Text = "有效期間：";
+            this.Apply_Date_Lab.Visible = false;
             // 
             // Apply_Date_Tex
             // 

@@ -34,12 +34,21 @@ namespace BelvaTia.Tests
         }
 
         [Fact]
-        public void Apply_InstallsTheIssuedCertificateAndExportsItAsPfx()
+        public void Apply_AfterAWrongPassword_InstallsTheIssuedCertificateAndExportsItAsPfx()
         {
             using (FormDriver ui = new FormDriver())
             {
-                Apply(ui, "0003333", "pass1");
+                ui.LogIn("0003333", "pass1");
+                FormDriver.OnUi(() => Assert.False(ui.Get<Label>("Apply_SN_Lab").Visible));
+                ui.SetText("Aply_CertPWD_Tex", "wrong1");
+                ui.Click("Apply_Btn");
+                Assert.True(ui.WaitFor(() => !ui.Get<System.ComponentModel.BackgroundWorker>("ApplyBK").IsBusy));
+                FormDriver.OnUi(() => Assert.Contains("20204", (string)ui.Get<ListBox>("Apply_Msg_LisBox").Items[0]));
+                ui.SetText("Aply_CertPWD_Tex", "pass1");
+                ui.Click("Apply_Btn");
+                Assert.True(ui.WaitFor(() => ui.Get<TextBox>("CertStatus_SN_Tex").Text != ""));
                 string serial = ui.Text("CertStatus_SN_Tex");
+                Assert.Single(System.Text.RegularExpressions.Regex.Matches(InStore(serial).Subject, "CN="));
                 FormDriver.OnUi(() =>
                 {
                     Assert.Equal("憑證申請成功，已安裝到電腦中", ui.Get<ListBox>("Apply_Msg_LisBox").Items[0]);

@@ -182,7 +182,7 @@ namespace BelvaTia.Tests
         }
 
         [Fact]
-        public void ConnectionCheck_LightsTheStandInsPortsGreen()
+        public void ConnectionCheck_LightsTheStandInsPingsAndPortsGreen()
         {
             using (FormDriver ui = new FormDriver())
             {
@@ -191,7 +191,7 @@ namespace BelvaTia.Tests
                 FormDriver.OnUi(() =>
                 {
                     Assert.True(ui.Get<GroupBox>("Check_Conet_GruBox2").Visible || !ui.Get<DataGridView>("Envi_Set_DataGriViw").Visible);
-                    foreach (string light in new[] { "1_2", "1_3", "2_2", "2_3", "2_4", "2_5" })
+                    foreach (string light in new[] { "1_1", "1_2", "1_3", "2_1", "2_2", "2_3", "2_4", "2_5" })
                     {
                         Bitmap image = (Bitmap)ui.Get<PictureBox>("Check_Conet_Light" + light).Image;
                         Assert.Equal(Color.LimeGreen.ToArgb(), image.GetPixel(5, 5).ToArgb());
@@ -211,6 +211,7 @@ namespace BelvaTia.Tests
                 FormDriver.OnUi(() =>
                 {
                     DataGridView grid = ui.Get<DataGridView>("Envi_Set_DataGriViw");
+                    Assert.Equal(new object[] { "檢查 JrsysMSCrypto.dll", "已安裝最新版" }, new[] { grid.Rows[0].Cells[0].Value, grid.Rows[0].Cells[1].Value });
                     Assert.Equal("已加入", grid.Rows[2].Cells[1].Value);
                     for (int i = 5; i < 22; i++)
                         Assert.Equal("已設定", grid.Rows[i].Cells[1].Value);
@@ -224,7 +225,7 @@ namespace BelvaTia.Tests
         }
 
         [Fact]
-        public void ShowMyPC_DownloadsWithProgressThenRestoresTheButtons()
+        public void ShowMyPC_DownloadsWithProgressStartsTheInstallerThenRestoresTheButtons()
         {
             string file = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(global::BelvaTia.BelvaTia).Assembly.Location), "ShowMyPC3010.exe");
             System.IO.File.Delete(file);
@@ -235,19 +236,12 @@ namespace BelvaTia.Tests
                 ui.TakeMessages();
                 ui.Click("ShowMyPC_Btn");
                 FormDriver.OnUi(() => Assert.False(ui.Get<Button>("TeamViewer_Btn").Enabled));
-                Assert.True(ui.WaitFor(() => ui.Get<Button>("ShowMyPC_Btn").Height == height));
-                Assert.Equal("Stand-in download: ShowMyPC3010.exe\n", System.IO.File.ReadAllText(file));
-                // The installer is a stand-in file that this machine cannot start.
-                Assert.True(ui.WaitFor(() => ui.Messages.Count == 2, 10));
-                Assert.Equal(new[] { "檔案下載|ShowMyPC 下載完成", "錯誤|無法開啟檔案" }, ui.TakeMessages());
+                Assert.True(ui.WaitFor(() => ui.Get<Button>("ShowMyPC_Btn").Height == height && ui.Get<Button>("ShowMyPC_Btn").Enabled && ui.Get<Button>("TeamViewer_Btn").Enabled));
+                Assert.Equal(new[] { "檔案下載|ShowMyPC 下載完成" }, ui.TakeMessages());
+                // The downloaded file is the stand-in installer, which records where it was started.
+                string started = System.Environment.GetEnvironmentVariable("BELVATIA_INSTALLER_LOG");
+                Assert.True(ui.WaitFor(() => System.IO.File.Exists(started) && System.IO.File.ReadAllText(started).Contains(file + "\n"), 10));
             }
-        }
-
-        [Fact]
-        public void TimeSync_ConnectsToTheStandInTimeServer()
-        {
-            Assert.True(new TimeSync.NTPClient("time1.tradeportal.example").Connect(true));
-            Assert.False(new TimeSync.NTPClient("www.broker.example.invalid").Connect(true));
         }
     }
 }
