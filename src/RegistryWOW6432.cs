@@ -77,10 +77,11 @@ public static class RegistryWOW6432
 
                 StringBuilder AgeBuffer = new StringBuilder(1024);
 
-                RegQueryValueEx(phkResult, inPropertyName, 0, ref lpType, AgeBuffer, ref lpcbData);
+                // A missing value, one over 1024 bytes or one that is not a string (REG_SZ 1,
+                // REG_EXPAND_SZ 2) returns null, as a missing key does.
+                if (RegQueryValueEx(phkResult, inPropertyName, 0, ref lpType, AgeBuffer, ref lpcbData) != 0 || (lpType != 1 && lpType != 2))
+                    return null;
 
-                // Never null, so a missing value under an existing key is told apart from a
-                // missing key only by the null above.
                 string Age = AgeBuffer.ToString();
 
                 return Age;
@@ -111,12 +112,12 @@ public static class RegistryWOW6432
         // still closes the handle.
         try
         {
-            //create or open the specified key with write rights
-            UInt32 lResult = RegCreateKeyEx(inHive, inKeyName, 0, null, 0, 131334, 0, out phkResult, out dwCreated);
+            //create or open the specified key with write rights (KEY_WRITE, 131078) in the view the caller chose
+            UInt32 lResult = RegCreateKeyEx(inHive, inKeyName, 0, null, 0, 131078 | (UInt32)in32or64key, 0, out phkResult, out dwCreated);
 
-            // 1 is REG_SZ, so the value is stored as a string.
+            // 1 is REG_SZ, so the value is stored as a string; the size counts its terminating null.
             Int32 lpType = 1;
-            Int32 lpcbData = sValue.Length;
+            Int32 lpcbData = sValue.Length + 1;
 
             UInt32 sResult = RegSetValueEx(phkResult, inPropertyName, 0, lpType, sValue, lpcbData);
         }

@@ -63,13 +63,13 @@ namespace BelvaTia
             protocolArray = getSecureProtocolInfo(protocolArray);
             if (protocolArray[3] != 1)
             {
-                int tmp = Convert.ToInt16(Registry.GetValue(@"HKEY_CURRENT_USER\Software\Microsoft\Windows\CurrentVersion\Internet Settings\", "SecureProtocols",""));
+                int tmp = Convert.ToInt16(Registry.GetValue(@"HKEY_CURRENT_USER\Software\Microsoft\Windows\CurrentVersion\Internet Settings\", "SecureProtocols", 0));
                 tmp = tmp + 512;
                 Registry.SetValue(@"HKEY_CURRENT_USER\Software\Microsoft\Windows\CurrentVersion\Internet Settings\", "SecureProtocols", tmp, RegistryValueKind.DWord);
             }
             if (protocolArray[4] != 1)
             {
-                int tmp = Convert.ToInt16(Registry.GetValue(@"HKEY_CURRENT_USER\Software\Microsoft\Windows\CurrentVersion\Internet Settings\", "SecureProtocols", ""));
+                int tmp = Convert.ToInt16(Registry.GetValue(@"HKEY_CURRENT_USER\Software\Microsoft\Windows\CurrentVersion\Internet Settings\", "SecureProtocols", 0));
                 tmp = tmp + 2048;
                 Registry.SetValue(@"HKEY_CURRENT_USER\Software\Microsoft\Windows\CurrentVersion\Internet Settings\", "SecureProtocols", tmp, RegistryValueKind.DWord);
             }
@@ -183,6 +183,7 @@ namespace BelvaTia
                         CaclsSetEnvFolder.StartInfo.Arguments = item;
                         CaclsSetEnvFolder.Start();
                         CaclsSetEnvFolder.WaitForExit();
+                        CaclsSetEnvFolder.Dispose();
                     }
                 }
                 else
@@ -209,6 +210,7 @@ namespace BelvaTia
             if (dataDownloaded == null)
             {
                 Env.DownLoadError = true;
+                CheckDownloading = false;
                 MessageBox.Show(ResursFile.GetString("msg_CantDL") + Env.CheckItem[4, DllDownLoadingItem], ResursFile.GetString("msg_Download"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 //msg_CantDL = 無法從下列路徑下載檔案;msg_Download = 檔案下載
             }

@@ -230,13 +230,12 @@ namespace BelvaTia
                 if (xmlReceive == "")
                 {
                     System.Windows.Forms.MessageBox.Show(ResursFile.GetString("msg_Error_Email") + "\n" + ResursFile.GetString("msg_CheckNet"), ResursFile.GetString("msg_Error"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
-                    return;
                 }
-                if (XMLQueryEmail(xmlReceive) != "0")
+                else if (XMLQueryEmail(xmlReceive) != "0")
                 {
                     System.Windows.Forms.MessageBox.Show(XMLErrorMsg, ResursFile.GetString("msg_Error"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
-                    return;
                 }
+                else
                 // The account table is scanned until the first empty slot in row 0. Row 1 holds
                 // the mail address and row 2 holds the e-bill flag. Only the row matching the
                 // selected mail account updates the form.
@@ -720,6 +719,7 @@ namespace BelvaTia
                     Thread T = new Thread(this.ExtenSendProVal);
                     if (T.IsAlive != true)
                         T.Start();
+                    Exten_Date_Btn.Enabled = false;
                     ExtenBK.RunWorkerAsync(sLIS0002ReKey);
 
                 }

@@ -248,9 +248,12 @@ namespace BelvaTia
 
 			Update_PWD1_Tex.Text = "";
 			Update_PWD2_Tex.Text = "";
-			string IphoneSuccess = Result.Substring(Result.IndexOf("uploadSuccessFlag") + 19, 1);
-			string AndroidSuccess = Result.Substring(Result.IndexOf("uploadSuccessFlag") + 21, 1);
-			if (IphoneSuccess == "0") {
+			// The reply carries uploadSuccessFlag="<iPhone>,<Android>"; a reply without it is a failure.
+			int FlagAt = Result.IndexOf("uploadSuccessFlag");
+			bool HasFlags = FlagAt >= 0 && Result.Length > FlagAt + 21;
+			string IphoneSuccess = HasFlags ? Result.Substring(FlagAt + 19, 1) : "";
+			string AndroidSuccess = HasFlags ? Result.Substring(FlagAt + 21, 1) : "";
+			if (IphoneSuccess == "0" && AndroidSuccess == "0") {
 				MessageBox.Show(ResursFile.GetString("msg_Update_Phone_Sucess"), ResursFile.GetString("msg_Info"));
 			} else {
 				MessageBox.Show(ResursFile.GetString("msg_Update_Phone_Fail"), ResursFile.GetString("msg_Info"));
@@ -313,7 +316,10 @@ namespace BelvaTia
 				progressBar.Value = progressBar.Maximum = 100;
 			}
 
-			if (OpenFilePatch == DownLoadPath + "ShowMyPC3010.exe") {/* 存取路徑 */
+			if (dataDownloaded == null) {/* 下載失敗：不存檔也不執行，按鈕照樣復原 */
+				MessageBox.Show(ResursFile.GetString("msg_CantDL") + FileLink, ResursFile.GetString("msg_Download"));
+				progressBar.Visible = false;
+			} else if (OpenFilePatch == DownLoadPath + "ShowMyPC3010.exe") {/* 存取路徑 */
 				File.WriteAllBytes((DownLoadPath + "ShowMyPC3010.exe"), dataDownloaded);
 				MessageBox.Show(ResursFile.GetString("msg_DLShowPC"), ResursFile.GetString("msg_Download"));
 				progressBar.Visible = false;
@@ -337,7 +343,8 @@ namespace BelvaTia
 			try {
 				p = new Process();
 				p.StartInfo.FileName = OpenFilePatch;
-				p.Start();
+				if (dataDownloaded != null)
+					p.Start();
 				if (OpenFilePatch != DownLoadPath + Env.dotNetURL[0]) {/* 存取路徑 */
 					ShowMyPC_Btn.Enabled = true;
 					TeamViewer_Btn.Enabled = true;
@@ -419,10 +426,12 @@ namespace BelvaTia
 				PC_Info_Label.Text += "\n";
 
 				/* ------------------------------ CPU ------------------------------ */
+				RKey.Close();
 				RKey = Registry.LocalMachine.OpenSubKey(@"HARDWARE\DESCRIPTION\System\CentralProcessor\0");
 				String CPU = RKey.GetValue("VendorIdentifier").ToString();
 				String CPU_Name = RKey.GetValue("ProcessorNameString").ToString();
 				String CPU_Temp = RKey.GetValue("Identifier").ToString();
+				RKey.Close();
 				PC_Info_Tag_Label.Text += "CPU" + ResursFile.GetString("Info") + "：\n\n";
 				PC_Info_Label.Text += "\n" + CPU + " " + CPU_Temp + "\n\n" + CPU_Name + "\n\n";
 				/* ------------------------------ CPU ------------------------------ */

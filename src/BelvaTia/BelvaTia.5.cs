@@ -52,7 +52,7 @@ namespace BelvaTia
                 Microsoft.Win32.Registry.SetValue("HKEY_CURRENT_USER\\Software\\Classes\\ftp\\", "EditFlags", 2, Microsoft.Win32.RegistryValueKind.DWord);
                 Microsoft.Win32.Registry.SetValue("HKEY_CURRENT_USER\\Software\\Classes\\ftp\\", "", "URL:檔案傳輸通訊協定");
                 Microsoft.Win32.Registry.SetValue("HKEY_CURRENT_USER\\Software\\Classes\\ftp\\", "ShellFolder", "{63da6ec0-2e98-11cf-8d82-444553540000}");
-                Microsoft.Win32.Registry.SetValue("HKEY_CURRENT_USER\\Software\\Classes\\ftp\\DefaultIcon\\", "", "hex(2):25,00,53,00,79,00,73,00,74,00,65,00,6d,00,52,00,6f,00,6f,00,74,00,25,00,5c,00,73,00,79,00,73,00,74,00,65,00,6d,00,33,00,32,00,5c,00,75,00,72,00,6c,00,2e,00,64,00,6c,00,6c,00,2c,00,30,00,00,00");
+                Microsoft.Win32.Registry.SetValue("HKEY_CURRENT_USER\\Software\\Classes\\ftp\\DefaultIcon\\", "", "%SystemRoot%\\system32\\url.dll,0", Microsoft.Win32.RegistryValueKind.ExpandString);
                 Microsoft.Win32.Registry.SetValue("HKEY_CURRENT_USER\\Software\\Classes\\ftp\\shell\\", "", "open");
                 Microsoft.Win32.Registry.SetValue("HKEY_CURRENT_USER\\Software\\Classes\\ftp\\shell\\open\\", "", "");
                 Microsoft.Win32.Registry.SetValue("HKEY_CURRENT_USER\\Software\\Classes\\ftp\\shell\\open\\command\\", "", "\"C:\\Program Files\\Internet Explorer\\iexplore.exe\" %1");
@@ -65,7 +65,7 @@ namespace BelvaTia
                 Microsoft.Win32.Registry.SetValue("HKEY_CURRENT_USER\\Software\\Classes\\http\\", "URL Protocol", "");
                 Microsoft.Win32.Registry.SetValue("HKEY_CURRENT_USER\\Software\\Classes\\http\\", "EditFlags", 2, Microsoft.Win32.RegistryValueKind.DWord);
                 Microsoft.Win32.Registry.SetValue("HKEY_CURRENT_USER\\Software\\Classes\\http\\", "", "URL:HyperText 傳輸通訊協定");
-                Microsoft.Win32.Registry.SetValue("HKEY_CURRENT_USER\\Software\\Classes\\http\\DefaultIcon\\", "", "hex(2):25,00,53,00,79,00,73,00,74,00,65,00,6d,00,52,00,6f,00,6f,00,74,00,25,00,5c,00,73,00,79,00,73,00,74,00,65,00,6d,00,33,00,32,00,5c,00,75,00,72,00,6c,00,2e,00,64,00,6c,00,6c,00,2c,00,30,00,00,00");
+                Microsoft.Win32.Registry.SetValue("HKEY_CURRENT_USER\\Software\\Classes\\http\\DefaultIcon\\", "", "%SystemRoot%\\system32\\url.dll,0", Microsoft.Win32.RegistryValueKind.ExpandString);
                 Microsoft.Win32.Registry.SetValue("HKEY_CURRENT_USER\\Software\\Classes\\http\\shell\\", "", "open");
                 Microsoft.Win32.Registry.SetValue("HKEY_CURRENT_USER\\Software\\Classes\\http\\shell\\open\\", "", "");
                 Microsoft.Win32.Registry.SetValue("HKEY_CURRENT_USER\\Software\\Classes\\http\\shell\\open\\command\\", "", "\"C:\\Program Files\\Internet Explorer\\iexplore.exe\" -nohome");
@@ -77,7 +77,7 @@ namespace BelvaTia
                 Microsoft.Win32.Registry.SetValue("HKEY_CURRENT_USER\\Software\\Classes\\https\\", "URL Protocol", "");
                 Microsoft.Win32.Registry.SetValue("HKEY_CURRENT_USER\\Software\\Classes\\https\\", "EditFlags", 2, Microsoft.Win32.RegistryValueKind.DWord);
                 Microsoft.Win32.Registry.SetValue("HKEY_CURRENT_USER\\Software\\Classes\\https\\", "", "URL:HyperText 傳輸通訊協定附加保密");
-                Microsoft.Win32.Registry.SetValue("HKEY_CURRENT_USER\\Software\\Classes\\https\\DefaultIcon\\", "", "hex(2):25,00,53,00,79,00,73,00,74,00,65,00,6d,00,52,00,6f,00,6f,00,74,00,25,00,5c,00,73,00,79,00,73,00,74,00,65,00,6d,00,33,00,32,00,5c,00,75,00,72,00,6c,00,2e,00,64,00,6c,00,6c,00,2c,00,30,00,00,00");
+                Microsoft.Win32.Registry.SetValue("HKEY_CURRENT_USER\\Software\\Classes\\https\\DefaultIcon\\", "", "%SystemRoot%\\system32\\url.dll,0", Microsoft.Win32.RegistryValueKind.ExpandString);
                 Microsoft.Win32.Registry.SetValue("HKEY_CURRENT_USER\\Software\\Classes\\https\\shell\\", "", "open");
                 Microsoft.Win32.Registry.SetValue("HKEY_CURRENT_USER\\Software\\Classes\\https\\shell\\open\\", "", "");
                 Microsoft.Win32.Registry.SetValue("HKEY_CURRENT_USER\\Software\\Classes\\https\\shell\\open\\command\\", "", "\"C:\\Program Files\\Internet Explorer\\iexplore.exe\" -nohome");
@@ -264,7 +264,7 @@ namespace BelvaTia
             FileStream fs = null;
             try
             {
-                fs = new FileStream(FilePath, FileMode.OpenOrCreate);
+                fs = new FileStream(FilePath, FileMode.Create);
                 fs.Write(data, 0, data.Length);
             }
             catch (Exception)
@@ -318,6 +318,8 @@ namespace BelvaTia
                 {
                     returnValue = oReturn["AddressWidth"].ToString();
                 }
+                oReturnCollection.Dispose();
+                moSearcher.Dispose();
 
                 return returnValue;
             }

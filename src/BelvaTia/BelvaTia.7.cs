@@ -224,16 +224,20 @@ namespace BelvaTia
         /// <returns></returns>
         private bool checkdotNetEnv()
         {
-            int releaseKey;
+            int releaseKey = 0;
             RegistryKey rk = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\NET Framework Setup\NDP\v4\Full\");
             try
             {
-             // A missing setup key leaves rk null, and the NullReferenceException marks .NET as
-             // absent. The release number is read but not compared, so any installed v4 Full key
-             // counts as present.
+             // A missing setup key leaves rk null, and the NullReferenceException leaves the
+             // release number 0.
              releaseKey = Convert.ToInt32(rk.GetValue("Release"));
+             rk.Close();
             }
             catch (NullReferenceException)
+            {
+            }
+            // 378389 is the release number of .NET Framework 4.5; an older v4 counts as absent.
+            if (releaseKey < 378389)
             {
                 // Column 2 of CheckItem row 3 records the framework result, "1" for present and
                 // "0" for absent.
@@ -270,10 +274,11 @@ namespace BelvaTia
                 else
                 {
                     // Row 1 of CheckItem holds the expected version from the server reply. It is
-                    // compared as a string with the four-part "a.b.c.d" from CheckVersion.
+                    // compared as a string with the four-part "a.b.c.d" that CheckVersion reads
+                    // from the registered path in row 4.
                     // CheckVersion returns "" on failure, which never equals a non-null expected
                     // value.
-                    if (Env.CheckItem[1, CheckItemNum] == CheckVersion(dllname))
+                    if (Env.CheckItem[1, CheckItemNum] == CheckVersion(Env.CheckItem[4, CheckItemNum]))
                     {
                         Envi_Set_DataGriViw.Rows.Add(ResursFile.GetString("Check") + dllname, ResursFile.GetString("Install_Suces"));
                         Env.CheckItem[3, CheckItemNum] = "1";
@@ -399,9 +404,8 @@ namespace BelvaTia
             
             try
             {
-                // The name is resolved under DownLoadPath, not under the registered path, so the
-                // compared version is that of the file in the download folder.
-                System.Diagnostics.FileVersionInfo versionInfo = System.Diagnostics.FileVersionInfo.GetVersionInfo(DownLoadPath + FilePath);
+                // A bare name is resolved under DownLoadPath; a full path is read as it is.
+                System.Diagnostics.FileVersionInfo versionInfo = System.Diagnostics.FileVersionInfo.GetVersionInfo(Path.Combine(DownLoadPath, FilePath));
                 string strReturn = string.Format("{0}.{1}.{2}.{3}", versionInfo.FileMajorPart,
                                              versionInfo.FileMinorPart,
                                              versionInfo.FileBuildPart,
@@ -579,6 +583,7 @@ namespace BelvaTia
                     {
                         RegistryKey TheRegistry = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\Classes\\CLSID\\{" + SLCLSID + "}\\Version");
                         Object ValueItem = TheRegistry.GetValue(null);
+                        TheRegistry.Close();
                         SilverLight3264[0, 0] = "32";
                         SilverLight3264[0, 1] = ValueItem.ToString();
                         // A version of "" or "0" counts as not installed, so the return value is 1
@@ -623,6 +628,7 @@ namespace BelvaTia
                         {
                             TheRegistry = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\Classes\\CLSID\\{" + SLCLSID + "}\\Version");
                             Object ValueItem = TheRegistry.GetValue(null);
+                            TheRegistry.Close();
                             if (!String.IsNullOrEmpty(ValueItem.ToString()))
                             {
                                 SilverLight3264[0, 0] = "32";

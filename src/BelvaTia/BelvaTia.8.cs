@@ -113,6 +113,7 @@ namespace BelvaTia
                         maxVersion = subValueName;
                     }
                 }
+                objUserKey.Close();
 
                 return maxVersion;
             }
@@ -521,7 +522,7 @@ namespace BelvaTia
         //Check SSL 2.0/3.0 ,TLS 1.0/1.1/1.2
         private int[] getSecureProtocolInfo(int[] protocolArray)
         {
-            int protocol = Convert.ToInt16(Registry.GetValue("HKEY_CURRENT_USER\\Software\\Microsoft\\Windows\\CurrentVersion\\Internet Settings\\", "SecureProtocols", ""));
+            int protocol = Convert.ToInt16(Registry.GetValue("HKEY_CURRENT_USER\\Software\\Microsoft\\Windows\\CurrentVersion\\Internet Settings\\", "SecureProtocols", 0));
             int bit = protocol;
             int arrayIndex = 4;
 
@@ -556,6 +557,11 @@ namespace BelvaTia
                 HttpWebRequest Myrq = (HttpWebRequest)System.Net.HttpWebRequest.Create(URL);
                 HttpWebResponse myrp = (HttpWebResponse)Myrq.GetResponse();
                 long totalBytes = myrp.ContentLength;
+                // Without a Content-Length header the size is -1 and no progress is shown.
+                if (totalBytes < 0)
+                {
+                    prog = null;
+                }
                 if (prog != null)
                 {
                     prog.Maximum = (int)totalBytes;

@@ -462,9 +462,9 @@ namespace BelvaTia
             // The running build's version is read by file name, so the executable is expected to
             // be named BelvaTia.exe.
             string helpVer = CheckVersion("BelvaTia.exe");
-            // An empty minimum version lets any build run. The comparison is an ordinal,
-            // case-insensitive string comparison of the version text, not a numeric one.
-            if (string.IsNullOrEmpty(Env.AppMinVer) || string.Compare(helpVer, Env.AppMinVer, true) >= 0)
+            // An empty minimum version lets any build run. The versions are compared part by
+            // part as numbers, so 1.10 is above 1.9; an unread build version fails.
+            if (string.IsNullOrEmpty(Env.AppMinVer) || (helpVer != "" && new Version(helpVer) >= new Version(Env.AppMinVer)))
             {
                 return true;
             }

@@ -155,7 +155,7 @@ namespace BelvaTia
                     case 27:
                         return "【Key Id not Found】"; break;
                     case 28:
-                        return "【Key Id not Found】"; break;
+                        return "【User Cancelled Certificate Selection】"; break;
                     case 51:
                         return "【User Pin Illegal】"; break;
                     case 52:

@@ -26,7 +26,7 @@ namespace BelvaTia
 			// and "safe for initializing". Scripting hosts check them before they create or
 			// initialize the control without prompting.
 			RegistryWOW6432.SetRegKey64(RegHive.HKEY_CURRENT_USER, "SOFTWARE\\Classes\\CLSID\\{3E638497-5F1F-4DEA-A9E2-F512F79934C5}\\Implemented Categories\\{7DD95801-9882-11CF-9FA9-00AA006C42C4}", "", "");
-			RegistryWOW6432.SetRegKey64(RegHive.HKEY_CURRENT_USER, "SOFTWARE\\Classes\\CLSID\\{3E638497-5F1F-4DEA-A9E2-F512F79934C5}\\Implemented Categories\\{7DD95801-9882-11CF-9FA9-00AA006C42C4}", "", "");
+			RegistryWOW6432.SetRegKey64(RegHive.HKEY_CURRENT_USER, "SOFTWARE\\Classes\\CLSID\\{3E638497-5F1F-4DEA-A9E2-F512F79934C5}\\Implemented Categories\\{7DD95802-9882-11CF-9FA9-00AA006C42C4}", "", "");
 			RegistryWOW6432.SetRegKey64(RegHive.HKEY_CURRENT_USER, "SOFTWARE\\Classes\\CLSID\\{3E638497-5F1F-4DEA-A9E2-F512F79934C5}\\InprocServer32", "", "C:\\BelvaTia\\jrsysMSCryptoX64.dll");
 			// "Apartment" makes COM create the object in a single-threaded apartment. Calls from
 			// other apartments are then marshaled through the type library.
@@ -100,7 +100,7 @@ namespace BelvaTia
 			RegistryWOW6432.SetRegKey64(RegHive.HKEY_CURRENT_USER, "SOFTWARE\\Classes\\CLSID\\{ED55D3D0-BDA0-4C42-95ED-88FD808298F1}\\InprocServer32", "ThreadingModel", "Apartment");
 			RegistryWOW6432.SetRegKey64(RegHive.HKEY_CURRENT_USER, "SOFTWARE\\Classes\\CLSID\\{ED55D3D0-BDA0-4C42-95ED-88FD808298F1}\\ProgID", "", "JrsysMSCrypto.jrsysCrypto.1");
 			RegistryWOW6432.SetRegKey64(RegHive.HKEY_CURRENT_USER, "SOFTWARE\\Classes\\CLSID\\{ED55D3D0-BDA0-4C42-95ED-88FD808298F1}\\Programmable", "", "");
-			RegistryWOW6432.SetRegKey64(RegHive.HKEY_CURRENT_USER, "SOFTWARE\\Classes\\CLSID\\{ED55D3D0-BDA0-4C42-95ED-88FD808298F1}\\TypeLib", "", "{865717BD-40DF-4162-836F-426EBF773167}}");
+			RegistryWOW6432.SetRegKey64(RegHive.HKEY_CURRENT_USER, "SOFTWARE\\Classes\\CLSID\\{ED55D3D0-BDA0-4C42-95ED-88FD808298F1}\\TypeLib", "", "{865717BD-40DF-4162-836F-426EBF773167}");
 			RegistryWOW6432.SetRegKey64(RegHive.HKEY_CURRENT_USER, "SOFTWARE\\Classes\\CLSID\\{ED55D3D0-BDA0-4C42-95ED-88FD808298F1}\\VersionIndependentProgID", "", "JrsysMSCrypto.jrsysCrypto");
 			RegistryWOW6432.SetRegKey64(RegHive.HKEY_CURRENT_USER, "SOFTWARE\\Classes\\TypeLib\\{865717BD-40DF-4162-836F-426EBF773167}", "", "");
 			RegistryWOW6432.SetRegKey64(RegHive.HKEY_CURRENT_USER, "SOFTWARE\\Classes\\TypeLib\\{865717BD-40DF-4162-836F-426EBF773167}\\1.0", "", "JrsysMSCryptoX64 1.0.0.10 Type Library");

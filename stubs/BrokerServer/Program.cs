@@ -36,7 +36,7 @@ builder.WebHost.ConfigureKestrel(k =>
 });
 var app = builder.Build();
 
-app.MapGet("/download/{name}", (string name) =>
+app.MapGet("/download/{**name}", (string name) =>
 {
     string file = Path.Combine(downloads, Path.GetFileName(name));
     return File.Exists(file) ? Results.File(File.ReadAllBytes(file), "application/octet-stream", name) : Results.NotFound();

@@ -62,6 +62,8 @@ namespace BelvaTia.Tests
                 Assert.True(InStore(serial).HasPrivateKey);
                 ui.TakeMessages();
 
+                // An older, longer backup of the same name is replaced, not overwritten in part.
+                File.WriteAllBytes(Path.Combine(Desktop, "apply-c.pfx"), new byte[65536]);
                 ui.SetText("Apply_Export_Path_Text", "apply-c");
                 ui.SetText("Apply_Export_PWD_Text", "");
                 ui.SetText("Apply_Export_PWD_Text2", "");
@@ -76,6 +78,7 @@ namespace BelvaTia.Tests
                 X509Certificate2 pfx = new X509Certificate2(File.ReadAllBytes(Path.Combine(Desktop, "apply-c.pfx")), "secret1");
                 Assert.Equal(serial, pfx.SerialNumber.ToLower());
                 Assert.True(pfx.HasPrivateKey);
+                Assert.True(new FileInfo(Path.Combine(Desktop, "apply-c.pfx")).Length < 65536);
             }
         }
 
@@ -90,6 +93,16 @@ namespace BelvaTia.Tests
                 ui.SetText("Update_PWD2_Tex", "phone7");
                 FormDriver.OnUi(() => ui.Form.Update_Cert_Btn_Click(null, EventArgs.Empty));
                 Assert.Equal(new[] { "訊息|憑證已更新到手機" }, ui.TakeMessages());
+            }
+            // Without a certificate there is nothing to send, and the reply carries no flags.
+            using (FormDriver ui = new FormDriver())
+            {
+                ui.LogIn("0001234", "abc123");
+                ui.TakeMessages();
+                ui.SetText("Update_PWD1_Tex", "phone7");
+                ui.SetText("Update_PWD2_Tex", "phone7");
+                FormDriver.OnUi(() => ui.Form.Update_Cert_Btn_Click(null, EventArgs.Empty));
+                Assert.Equal(new[] { "訊息|憑證更新到手機失敗" }, ui.TakeMessages());
             }
         }
 

@@ -29,6 +29,23 @@ namespace BelvaTia.Tests
                 });
                 ui.Select("Account_ComBox1", 0);
                 Assert.Equal("930-複委託", ui.Text("Account_ComBox2"));
+                // The gate compares versions as numbers: 3.0.1.0 is below 10.0.0.0.
+                WindowsTests.SetEnv("AppMinVer", "10.0.0.0");
+                Assert.False(ui.Form.checkHelpVer());
+            }
+            // A framework 4.0 (release below 4.5's 378389) counts as missing.
+            Microsoft.Win32.RegistryKey ndp = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\NET Framework Setup\NDP\v4\Full\", true);
+            object release = ndp.GetValue("Release");
+            ndp.SetValue("Release", 30319);
+            try
+            {
+                using (FormDriver ui = new FormDriver())
+                    Assert.Contains("|尚未安裝 .NET Framework 4.5 以上版本", ui.TakeMessages());
+            }
+            finally
+            {
+                ndp.SetValue("Release", release);
+                ndp.Close();
             }
         }
 
@@ -205,6 +222,9 @@ namespace BelvaTia.Tests
         {
             string dll = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(global::BelvaTia.BelvaTia).Assembly.Location), "JrsysMSCrypto.dll");
             System.IO.File.Delete(dll);
+            // IE's SecureProtocols may be absent: setup then turns on TLS 1.1 and 1.2 alone.
+            using (Microsoft.Win32.RegistryKey settings = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Internet Settings", true))
+                settings.DeleteValue("SecureProtocols");
             using (FormDriver ui = new FormDriver())
             {
                 ui.Click("Envi_Set_Btn");
@@ -221,6 +241,21 @@ namespace BelvaTia.Tests
                 Assert.Equal(@"C:\BelvaTia\JrsysMSCrypto.dll", Microsoft.Win32.Registry.GetValue(@"HKEY_CURRENT_USER\SOFTWARE\Classes\TypeLib\{0DEE7654-5528-48D2-9AF0-EBB88FC36644}\1.0\0\win32", "", null));
                 Assert.True(ui.WaitFor(() => System.IO.File.Exists(dll) && new System.IO.FileInfo(dll).Length > 0));
                 Assert.Equal("1.0.0.10", System.Diagnostics.FileVersionInfo.GetVersionInfo(dll).FileVersion);
+            }
+            Assert.Equal(2560, Microsoft.Win32.Registry.GetValue(@"HKEY_CURRENT_USER\Software\Microsoft\Windows\CurrentVersion\Internet Settings", "SecureProtocols", null));
+            // The version is read from the registered path, here an older copy elsewhere.
+            string typeLib = @"HKEY_CURRENT_USER\SOFTWARE\Classes\TypeLib\{0DEE7654-5528-48D2-9AF0-EBB88FC36644}\1.0\0\win32";
+            string older = System.IO.Path.Combine(System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "older-jrsys")).FullName, "JrsysMSCrypto.dll");
+            System.IO.File.Copy(typeof(ServerTests).Assembly.Location, older, true);
+            Microsoft.Win32.Registry.SetValue(typeLib, "", older);
+            try
+            {
+                using (FormDriver ui = new FormDriver())
+                    FormDriver.OnUi(() => Assert.Equal("版本過舊，請執行環境設定", ui.Get<DataGridView>("Envi_Set_DataGriViw").Rows[0].Cells[1].Value));
+            }
+            finally
+            {
+                Microsoft.Win32.Registry.SetValue(typeLib, "", @"C:\BelvaTia\JrsysMSCrypto.dll");
             }
         }
 
@@ -241,6 +276,12 @@ namespace BelvaTia.Tests
                 // The downloaded file is the stand-in installer, which records where it was started.
                 string started = System.Environment.GetEnvironmentVariable("BELVATIA_INSTALLER_LOG");
                 Assert.True(ui.WaitFor(() => System.IO.File.Exists(started) && System.IO.File.ReadAllText(started).Contains(file + "\n"), 10));
+
+                // A failed download says so and gives the buttons back.
+                WindowsTests.SetEnv("ShowMyPCURL", "https://www.downloads.example/download/missing.exe");
+                ui.Click("ShowMyPC_Btn");
+                Assert.True(ui.WaitFor(() => ui.Get<Button>("ShowMyPC_Btn").Height == height && ui.Get<Button>("ShowMyPC_Btn").Enabled && ui.Get<Button>("TeamViewer_Btn").Enabled));
+                Assert.Equal(new[] { "檔案下載|無法從下列路徑下載檔案：https://www.downloads.example/download/missing.exe" }, ui.TakeMessages());
             }
         }
     }

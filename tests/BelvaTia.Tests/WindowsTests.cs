@@ -15,7 +15,7 @@ namespace BelvaTia.Tests
     [Collection("UI")]
     public class WindowsTests
     {
-        private static void SetEnv(string field, object value)
+        internal static void SetEnv(string field, object value)
         {
             typeof(global::BelvaTia.BelvaTia).Assembly.GetType("BelvaTia.Env").GetField(field).SetValue(null, value);
         }
