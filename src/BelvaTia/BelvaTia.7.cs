@@ -226,15 +226,11 @@ namespace BelvaTia
         {
             int releaseKey = 0;
             RegistryKey rk = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\NET Framework Setup\NDP\v4\Full\");
-            try
+            // A missing setup key leaves rk null and the release number 0.
+            if (rk != null)
             {
-             // A missing setup key leaves rk null, and the NullReferenceException leaves the
-             // release number 0.
              releaseKey = Convert.ToInt32(rk.GetValue("Release"));
              rk.Close();
-            }
-            catch (NullReferenceException)
-            {
             }
             // 378389 is the release number of .NET Framework 4.5; an older v4 counts as absent.
             if (releaseKey < 378389)
