@@ -75,16 +75,14 @@ public static class RegistryWOW6432
                 // size it used.
                 UInt32 lpcbData = 1024;
 
-                StringBuilder AgeBuffer = new StringBuilder(1024);
+                StringBuilder lpData = new StringBuilder(1024);
 
                 // A missing value, one over 1024 bytes or one that is not a string (REG_SZ 1,
                 // REG_EXPAND_SZ 2) returns null, as a missing key does.
-                if (RegQueryValueEx(phkResult, inPropertyName, 0, ref lpType, AgeBuffer, ref lpcbData) != 0 || (lpType != 1 && lpType != 2))
+                if (RegQueryValueEx(phkResult, inPropertyName, 0, ref lpType, lpData, ref lpcbData) != 0 || (lpType != 1 && lpType != 2))
                     return null;
 
-                string Age = AgeBuffer.ToString();
-
-                return Age;
+                return lpData.ToString();
             }
             else
             {

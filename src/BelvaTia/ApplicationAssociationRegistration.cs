@@ -10,7 +10,7 @@ namespace BelvaTia
         AT_URLPROTOCOL = 1
     }
 
-    public enum ASOCIATIONLEVEL
+    public enum ASSOCIATIONLEVEL
     {
         AL_USER = 2
     }

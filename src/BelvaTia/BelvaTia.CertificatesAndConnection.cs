@@ -186,7 +186,7 @@ namespace BelvaTia
             }
         }
 
-        private int LoadCertByCN(string TWCACertCN, string CHTCertSN)
+        private int LoadCertByCN(string TWCACertCN, string CHTCertCN)
         {
             X509Store store = new X509Store(StoreName.My, StoreLocation.CurrentUser);
             store.Open(OpenFlags.OpenExistingOnly);
@@ -224,7 +224,7 @@ namespace BelvaTia
                 // search go after the first ones at offset TWCACertCount, so ClientCert must have
                 // room for the combined count.
                 collection = (X509Certificate2Collection)store.Certificates;
-                collection = collection.Find(X509FindType.FindBySubjectName, CHTCertSN, false);
+                collection = collection.Find(X509FindType.FindBySubjectName, CHTCertCN, false);
 
                 for (int i = 0; i < collection.Count; i++)
                 {
@@ -742,7 +742,7 @@ namespace BelvaTia
             #endregion
         }
 
-        private string WebReq(string param, string IP)
+        private string WebReq(string param, string url)
         {
             try
             {
@@ -752,21 +752,21 @@ namespace BelvaTia
                 byte[] byteArray = Encoding.ASCII.GetBytes(param);
 
                 HttpWebRequest req = null;
-                if (IP.StartsWith("https", StringComparison.OrdinalIgnoreCase))
+                if (url.StartsWith("https", StringComparison.OrdinalIgnoreCase))
                 {
                     // ServicePointManager settings are process-wide, so this callback and the TLS
                     // 1.1/1.2 restriction also apply to every later request in the process,
                     // including plain-http calls that follow.
                     ServicePointManager.ServerCertificateValidationCallback = new System.Net.Security.RemoteCertificateValidationCallback(CheckValidationResult);
                     ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
-                    req = WebRequest.Create(IP) as HttpWebRequest;
+                    req = WebRequest.Create(url) as HttpWebRequest;
                     // The https path sends HTTP/1.0 requests; the plain-http path keeps the
                     // default version.
                     req.ProtocolVersion = HttpVersion.Version10;
                 }
                 else
                 {
-                    req = (HttpWebRequest)WebRequest.Create(IP);
+                    req = (HttpWebRequest)WebRequest.Create(url);
                 }
 
                 req.Method = "POST";

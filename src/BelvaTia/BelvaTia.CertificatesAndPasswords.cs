@@ -50,10 +50,10 @@ namespace BelvaTia
             }
             this.Exten_Date_Btn.Enabled = false;
             object[] objArray = new object[6] { (object) this.providerName, (object) this.containerName, (object) this.providerType, (object) this.keySpec, (object) Env.ReCert, (object) true };
-            object obj = Activator.CreateInstance(this.CapiTool);
-            if (Convert.ToInt32(this.CapiTool.InvokeMember("ContainerImportCert", System.Reflection.BindingFlags.InvokeMethod, (System.Reflection.Binder) null, obj, objArray)) != 0)
+            object obj = Activator.CreateInstance(this.CspTool);
+            if (Convert.ToInt32(this.CspTool.InvokeMember("ContainerImportCert", System.Reflection.BindingFlags.InvokeMethod, (System.Reflection.Binder) null, obj, objArray)) != 0)
             {
-                long num = Convert.ToInt32(this.CapiTool.InvokeMember("GetLastRV", System.Reflection.BindingFlags.InvokeMethod, (System.Reflection.Binder) null, obj, (object[]) null));
+                long num = Convert.ToInt32(this.CspTool.InvokeMember("GetLastRV", System.Reflection.BindingFlags.InvokeMethod, (System.Reflection.Binder) null, obj, (object[]) null));
                 log.Error("憑證安裝失敗:" + Convert.ToString(num));
                 this.Exten_LisBox.Items.Clear();
                 this.Exten_LisBox.Items.Add(ResursFile.GetString("msg_Extern_Y_Inst_N") + "\n" + ResursFile.GetString("msg_DLAndIns"));

@@ -177,11 +177,11 @@ namespace BelvaTia
                 Envi_Set_DataGriViw.Rows.Add(ResursFile.GetString("IE_Securty_Set_19"), ResursFile.GetString("Have_Not_Set"));
             checkLSR();
             // The version check runs only when both LSRArray flags set by checkLSR are 0. The
-            // installed version must then equal Env.JryrsLSRURL[1] exactly.
+            // installed version must then equal Env.JrsysLSRURL[1] exactly.
             if (LSRArray[0] == 0 && LSRArray[1] == 0)
             {
                 String str_LSR_VER = checkLSR_version();
-                if (str_LSR_VER.Equals(Env.JryrsLSRURL[1]))
+                if (str_LSR_VER.Equals(Env.JrsysLSRURL[1]))
                     Envi_Set_DataGriViw.Rows.Add(ResursFile.GetString("LocalServer"), ResursFile.GetString("Have_Install"));
                 else
                     Envi_Set_DataGriViw.Rows.Add(ResursFile.GetString("LocalServer"), ResursFile.GetString("Have_Not_Install"));

@@ -93,12 +93,12 @@ namespace BelvaTia
                             break;
                     }
 
-                    bool trueorfalse = IsRegeditItemExist_Dll("0DEE7654-5528-48D2-9AF0-EBB88FC36644", "win32", 0);
-                    trueorfalse = IsRegeditItemExist_Dll("au_driver.dll", "win32", 6);
+                    bool registered = IsRegeditItemExist_Dll("0DEE7654-5528-48D2-9AF0-EBB88FC36644", "win32", 0);
+                    registered = IsRegeditItemExist_Dll("au_driver.dll", "win32", 6);
                     if (UserOSBit == "64")
                     {
-                        trueorfalse = IsRegeditItemExist_Dll("865717BD-40DF-4162-836F-426EBF773167", "win64", 1);
-                        trueorfalse = IsRegeditItemExist_Dll("JrsysCryptoDllx64.dll", "win64", 7);
+                        registered = IsRegeditItemExist_Dll("865717BD-40DF-4162-836F-426EBF773167", "win64", 1);
+                        registered = IsRegeditItemExist_Dll("JrsysCryptoDllx64.dll", "win64", 7);
                     }
 
                     try

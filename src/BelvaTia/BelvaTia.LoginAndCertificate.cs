@@ -304,7 +304,7 @@ namespace BelvaTia
                 StringBuilder sb = new StringBuilder(subjectDN);
                 sb.Append(",CN=" + Env.ID + " Example Brokerage");
                 //產生 private key 與憑證請求檔(.csr is a Certificate Signing Request)
-                object o = Activator.CreateInstance(CapiTool);
+                object o = Activator.CreateInstance(CspTool);
 
                 //登入成功後，containerName 用 guid 亂數產生
                 Guid guid = Guid.NewGuid();//用亂數產生GUID
@@ -321,10 +321,10 @@ namespace BelvaTia
                     };
                 // ContainerGenCSR creates the private key and returns the request text. A null or
                 // empty result means failure, and GetLastRV gives the reason code.
-                ApplyFile = (String)CapiTool.InvokeMember("ContainerGenCSR", BindingFlags.InvokeMethod, null, o, oArg);
+                ApplyFile = (String)CspTool.InvokeMember("ContainerGenCSR", BindingFlags.InvokeMethod, null, o, oArg);
                 if (String.IsNullOrEmpty(ApplyFile))
                 {
-                    int iErr = (int)CapiTool.InvokeMember("GetLastRV", BindingFlags.InvokeMethod, null, o, null);
+                    int iErr = (int)CspTool.InvokeMember("GetLastRV", BindingFlags.InvokeMethod, null, o, null);
                     log.Error("產生憑證請求檔失敗:" + Convert.ToString(iErr));
                     System.Windows.Forms.MessageBox.Show(ResursFile.GetString("msg_Gen_CSR_Failed"), ResursFile.GetString("msg_Error"));
                     return;
@@ -336,7 +336,7 @@ namespace BelvaTia
 
                 //連線
                 String sLIS0002ReKey = "FuncID=CertApply" + "&hKey=" + Env.hKey2 + "&Language=" + Env.LANG + "&public_key=" + UrlEncode(ApplyFile) + "&SHA1Password=" + sCertPWD + "&containerName=" + containerName;
-                ApplyIP = Env.AssistantAPUrl + "CertApply.jsp";
+                ApplyUrl = Env.AssistantAPUrl + "CertApply.jsp";
 
                 // WaitServer drives the progress thread. The completion handler clears it, which
                 // ends the progress display.
@@ -369,7 +369,7 @@ namespace BelvaTia
             try
             {
 
-                Applyrtn = WebReq(sLIS0002ReKey, ApplyIP);
+                Applyrtn = WebReq(sLIS0002ReKey, ApplyUrl);
 
                 if (Applyrtn == "")
                 {
@@ -422,10 +422,10 @@ namespace BelvaTia
                         Env.ReCert,
                         true
                     };
-            object o = Activator.CreateInstance(CapiTool);
-            if (Convert.ToInt32(CapiTool.InvokeMember("ContainerImportCert", BindingFlags.InvokeMethod, null, o, oArg)) != 0)
+            object o = Activator.CreateInstance(CspTool);
+            if (Convert.ToInt32(CspTool.InvokeMember("ContainerImportCert", BindingFlags.InvokeMethod, null, o, oArg)) != 0)
             {
-                int iErr = (int)CapiTool.InvokeMember("GetLastRV", BindingFlags.InvokeMethod, null, o, null);
+                int iErr = (int)CspTool.InvokeMember("GetLastRV", BindingFlags.InvokeMethod, null, o, null);
                 log.Error("憑證安裝失敗:" + Convert.ToString(iErr));
                 Apply_Msg_LisBox.Items.Add(ResursFile.GetString("msg_Apply_Y_Ins_N")+"\n"+ ResursFile.GetString("msg_DLAndIns"));
                 // The thread culture is reset to the chosen language before the final message, so
@@ -565,10 +565,10 @@ namespace BelvaTia
                         Env.ReCert,
                         true
                     };
-                object o = Activator.CreateInstance(CapiTool);
-                if (Convert.ToInt32(CapiTool.InvokeMember("ContainerImportCert", BindingFlags.InvokeMethod, null, o, oArg)) != 0)
+                object o = Activator.CreateInstance(CspTool);
+                if (Convert.ToInt32(CspTool.InvokeMember("ContainerImportCert", BindingFlags.InvokeMethod, null, o, oArg)) != 0)
                 {
-                    int iErr = (int)CapiTool.InvokeMember("GetLastRV", BindingFlags.InvokeMethod, null, o, null);
+                    int iErr = (int)CspTool.InvokeMember("GetLastRV", BindingFlags.InvokeMethod, null, o, null);
                     log.Error("憑證安裝失敗:" + Convert.ToString(iErr));
                     System.Windows.Forms.MessageBox.Show(Convert.ToString(iErr), ResursFile.GetString("msg_Info"));
                     CertStatus_LisBox.Items.Add(ResursFile.GetString("msg_InstCertFailed"));
@@ -652,7 +652,7 @@ namespace BelvaTia
 
                     StringBuilder sb = new StringBuilder(subjectDN);
                     sb.Append(",CN=" + Env.ID + " Example Brokerage");
-                    object o = Activator.CreateInstance(CapiTool);
+                    object o = Activator.CreateInstance(CspTool);
 
                     //登入成功後，containerName 用 guid 亂數產生
                     Guid guid = Guid.NewGuid();//用亂數產生GUID
@@ -669,10 +669,10 @@ namespace BelvaTia
                         keyFlag,
                         digestAlgId
                     };
-                    ApplyFile = (String)CapiTool.InvokeMember("ContainerGenCSR", BindingFlags.InvokeMethod, null, o, oArg);
+                    ApplyFile = (String)CspTool.InvokeMember("ContainerGenCSR", BindingFlags.InvokeMethod, null, o, oArg);
                     if (String.IsNullOrEmpty(ApplyFile))
                     {
-                        int iErr = Convert.ToInt32(CapiTool.InvokeMember("GetLastRV", BindingFlags.InvokeMethod, null, o, null));
+                        int iErr = Convert.ToInt32(CspTool.InvokeMember("GetLastRV", BindingFlags.InvokeMethod, null, o, null));
                         log.Error("產生憑證請求檔失敗:" + Convert.ToString(iErr));
                         System.Windows.Forms.MessageBox.Show(ResursFile.GetString("msg_Gen_CSR_Failed"), ResursFile.GetString("msg_Error"));
                         return;
@@ -712,7 +712,7 @@ namespace BelvaTia
 
                     //連線
                     String sLIS0002ReKey = "FuncID=CertRenew" + "&hKey=" + Env.hKey2 + "&Language=" + Env.LANG + "&public_key=" + UrlEncode(ApplyFile) + "&pwd=" + Exten_PWD_Tex.Text + "&OrgCertRenewText=123&OrgCertRenewSignature="+ UrlEncode(sConvertSignData.Replace("\r\n", "")) + "&containerName=" + containerName;
-                    ExtenIP = Env.AssistantAPUrl + "CertRenew.jsp";
+                    ExtenUrl = Env.AssistantAPUrl + "CertRenew.jsp";
 
                     WaitServer = true;
                     Exten_progressBar.Visible = true;
@@ -747,7 +747,7 @@ namespace BelvaTia
             try
             {
 
-                Extenrtn = WebReq(sLIS0002ReKey, ExtenIP);
+                Extenrtn = WebReq(sLIS0002ReKey, ExtenUrl);
 
                 if (Extenrtn == "")
                 {

@@ -194,8 +194,8 @@ namespace BelvaTia
 				if (ifHave.IndexOf(ResursFile.GetString("Have_Not_Install")) >= 0) {
 					//偵測 LocalServer 沒安裝 + 有按 LocalServer 下載  => 開新窗戶連結 LocalServer 下載頁面 
 					//需要循線回傳中心抓連結
-					if (Env.JryrsLSRURL[2] != null) {
-						Process.Start(Env.JryrsLSRURL[2]);
+					if (Env.JrsysLSRURL[2] != null) {
+						Process.Start(Env.JrsysLSRURL[2]);
 					}
 				}
 			} else if (Envi_Set_DataGriViw.Rows[Who_CurrentRow].Cells[0].Value.ToString() == ResursFile.GetString("dotNetVer")) {
@@ -372,7 +372,7 @@ namespace BelvaTia
 				} else {
 					value = RKey.GetValue("Version").ToString();
 				}
-				string TempName = Dns.GetHostName();
+				string HostName = Dns.GetHostName();
 
 				PC_Info_Tag_Label.Text += ResursFile.GetString("OS") + "：\n" + "\n";
 				if (UserOSBit == "32") {
@@ -411,12 +411,12 @@ namespace BelvaTia
 				PC_Info_Label.Text += value.ToString() + "\n" + "\n";
 				
 				PC_Info_Tag_Label.Text += ResursFile.GetString("User_Name") + "：\n\n";
-				PC_Info_Label.Text += TempName + "\n\n";
+				PC_Info_Label.Text += HostName + "\n\n";
 
 				PC_Info_Tag_Label.Text += "IP：\n";
-				IPHostEntry TempIP = Dns.GetHostByName(TempName);
+				IPHostEntry HostEntry = Dns.GetHostByName(HostName);
 
-				foreach (IPAddress IP in TempIP.AddressList)
+				foreach (IPAddress IP in HostEntry.AddressList)
 				{
 					PC_Info_Label.Text += "【" + IP.ToString() + "】 ";
 					Env.IP = IP.ToString();
@@ -430,10 +430,10 @@ namespace BelvaTia
 				RKey = Registry.LocalMachine.OpenSubKey(@"HARDWARE\DESCRIPTION\System\CentralProcessor\0");
 				String CPU = RKey.GetValue("VendorIdentifier").ToString();
 				String CPU_Name = RKey.GetValue("ProcessorNameString").ToString();
-				String CPU_Temp = RKey.GetValue("Identifier").ToString();
+				String CPU_Identifier = RKey.GetValue("Identifier").ToString();
 				RKey.Close();
 				PC_Info_Tag_Label.Text += "CPU" + ResursFile.GetString("Info") + "：\n\n";
-				PC_Info_Label.Text += "\n" + CPU + " " + CPU_Temp + "\n\n" + CPU_Name + "\n\n";
+				PC_Info_Label.Text += "\n" + CPU + " " + CPU_Identifier + "\n\n" + CPU_Name + "\n\n";
 				/* ------------------------------ CPU ------------------------------ */
 			} catch (Exception ex) {
 				log.Error("抓取電腦資訊失敗:" + ex.ToString());
@@ -458,7 +458,7 @@ namespace BelvaTia
 				} else {
 					ApplicationAssociationRegistration aar = new ApplicationAssociationRegistration();
 					IApplicationAssociationRegistration iaar = (IApplicationAssociationRegistration)aar;
-					string defaultName = iaar.QueryCurrentDefault("http", (int)ASSOCIATIONTYPE.AT_URLPROTOCOL, (int)ASOCIATIONLEVEL.AL_USER);
+					string defaultName = iaar.QueryCurrentDefault("http", (int)ASSOCIATIONTYPE.AT_URLPROTOCOL, (int)ASSOCIATIONLEVEL.AL_USER);
 					if (defaultName.StartsWith("IE")) {
 						return "IE " + ResursFile.GetString("Browser");
 					} else if (defaultName.StartsWith("ChromeHTML")) {

@@ -629,13 +629,13 @@ namespace BelvaTia
         private void DL_LSR_Click(object sender, EventArgs e)
         {
             //畫面提示未設定下載連結
-            if (string.IsNullOrEmpty(Env.JryrsLSRURL[2]))
+            if (string.IsNullOrEmpty(Env.JrsysLSRURL[2]))
             {
                 MessageBox.Show(ResursFile.GetString("msg_NoLink"), ResursFile.GetString("msg_Error"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 return;
             }
 
-            Process.Start(Env.JryrsLSRURL[2]);
+            Process.Start(Env.JrsysLSRURL[2]);
 
         }
 

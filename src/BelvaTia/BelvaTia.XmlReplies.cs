@@ -290,9 +290,9 @@ namespace BelvaTia
                                 Env.TeamviewerURL[2] = Node_1[i].SelectSingleNode("url").InnerText;
                                 break;
                             case "JrsysSecurityTool":
-                                Env.JryrsLSRURL[0] = Node_1[i].SelectSingleNode("filename").InnerText;
-                                Env.JryrsLSRURL[1] = Node_1[i].SelectSingleNode("ver").InnerText;
-                                Env.JryrsLSRURL[2] = Node_1[i].SelectSingleNode("url").InnerText;
+                                Env.JrsysLSRURL[0] = Node_1[i].SelectSingleNode("filename").InnerText;
+                                Env.JrsysLSRURL[1] = Node_1[i].SelectSingleNode("ver").InnerText;
+                                Env.JrsysLSRURL[2] = Node_1[i].SelectSingleNode("url").InnerText;
                                 break;
                         }
                     }

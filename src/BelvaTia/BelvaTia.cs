@@ -28,7 +28,7 @@ namespace BelvaTia
         public const int
          CRYPTUI_WIZ_NO_UI = 0x0001;
         private Type CertTool = TypeFromProgID("JrsysMSCrypto.jrsysMSCapi");
-        private Type CapiTool = TypeFromProgID("JrsysMSCrypto.jrsysMSCsp");
+        private Type CspTool = TypeFromProgID("JrsysMSCrypto.jrsysMSCsp");
 
         string Account = "";
         string NetPWD = "";
@@ -101,9 +101,9 @@ namespace BelvaTia
         // for Apply_Msg_LisBox
         int Apply_Msg_LisBox_y;
 
-        string ApplyIP = "";
+        string ApplyUrl = "";
         string Applyrtn = "";
-        string ExtenIP = "";
+        string ExtenUrl = "";
         string Extenrtn = "";
 
         string FileLink = "";
@@ -481,19 +481,19 @@ namespace BelvaTia
             // The button stays disabled while the synchronous NTP calls run on the UI thread, so a
             // second click cannot start a parallel sync.
             Set_Time_Btn.Enabled = false;
-            TimeSync.NTPClient Temp = new TimeSync.NTPClient(Env.TimeServer1);
-            if (Temp.Connect(true))
+            TimeSync.NTPClient ntpClient = new TimeSync.NTPClient(Env.TimeServer1);
+            if (ntpClient.Connect(true))
             {
-                Temp.SetTime();
+                ntpClient.SetTime();
             }
             else
             {
                 // The second time server is tried only when the first fails to connect; the
                 // warning appears only when both fail.
-                Temp = new TimeSync.NTPClient(Env.TimeServer2);
-                if (Temp.Connect(true))
+                ntpClient = new TimeSync.NTPClient(Env.TimeServer2);
+                if (ntpClient.Connect(true))
                 {
-                    Temp.SetTime();
+                    ntpClient.SetTime();
                 }
                 else
                 {

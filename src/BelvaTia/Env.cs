@@ -24,7 +24,7 @@ namespace BelvaTia
         public static string TimeServer2 = "";
         //下載相關URL
         public static string[] TeamviewerURL = new string[3];
-        public static string[] JryrsLSRURL = new string[3];
+        public static string[] JrsysLSRURL = new string[3];
         public static string[] dotNetURL = new string[3];
         public static string AssistantAPUrl = "";
         public static string UpdateCN = "";

@@ -119,7 +119,7 @@ namespace BelvaTia.Tests
                     Thread.Sleep(100);
                 Assert.Equal(2, Array.FindAll(Lines("BELVATIA_BROWSER_LOG"), u => u == expected[1]).Length);
 
-                SetEnv("JryrsLSRURL", new string[3]);
+                SetEnv("JrsysLSRURL", new string[3]);
                 ui.Click("DL_LSR");
                 Assert.Equal(new[] { "錯誤|未設定下載連結" }, ui.TakeMessages());
             }
