@@ -100,8 +100,8 @@ namespace BelvaTia
                     ApplicationAssociationRegistration AAR = new ApplicationAssociationRegistration();
                     IApplicationAssociationRegistration x = (IApplicationAssociationRegistration)AAR;
 
-                    // The third argument is the association type: 0 file extension, 1 URL
-                    // protocol, 3 MIME type.
+                    // The third argument is the association type: 0 file extension, 3 MIME type,
+                    // and AT_URLPROTOCOL for the protocols.
                     x.SetAppAsDefault("Internet Explorer", ".htm", 0);
                     x.SetAppAsDefault("Internet Explorer", ".html", 0);
                     x.SetAppAsDefault("Internet Explorer", ".mhtml", 0);
@@ -110,15 +110,15 @@ namespace BelvaTia
 
                     x.SetAppAsDefault("Internet Explorer", "text/html", 3);
 
-                    x.SetAppAsDefault("Internet Explorer", "ftp", 1);
-                    x.SetAppAsDefault("Internet Explorer", "http", 1);
-                    x.SetAppAsDefault("Internet Explorer", "https", 1);
+                    x.SetAppAsDefault("Internet Explorer", "ftp", (int)ASSOCIATIONTYPE.AT_URLPROTOCOL);
+                    x.SetAppAsDefault("Internet Explorer", "http", (int)ASSOCIATIONTYPE.AT_URLPROTOCOL);
+                    x.SetAppAsDefault("Internet Explorer", "https", (int)ASSOCIATIONTYPE.AT_URLPROTOCOL);
                     GetComputerInfo();
 
-                    // Only the http protocol is queried (type 1 = URL protocol, level 2 =
-                    // per-user), so the success message reflects http alone; the file and MIME
-                    // associations set above are not checked.
-                    Result = x.QueryAppIsDefault("http", 1, 2, "Internet Explorer");
+                    // Only the http protocol is queried, for the current user, so the success
+                    // message reflects http alone; the file and MIME associations set above are
+                    // not checked.
+                    Result = x.QueryAppIsDefault("http", (int)ASSOCIATIONTYPE.AT_URLPROTOCOL, (int)ASSOCIATIONLEVEL.AL_USER, "Internet Explorer");
                     if (Result)
                     {
                         MessageBox.Show(ResursFile.GetString("msg_SetIEBros_Y"), ResursFile.GetString("msg_Info"), MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -321,12 +321,12 @@ namespace BelvaTia
         {
             CRYPTUI_WIZ_IMPORT_SRC_INFO info = new CRYPTUI_WIZ_IMPORT_SRC_INFO();
             info.dwSize = System.Runtime.InteropServices.Marshal.SizeOf(info);
-            info.dwSubjectChoice = 1;
+            info.dwSubjectChoice = CRYPTUI_WIZ_IMPORT_SUBJECT_FILE;
             info.pwszFileName = fileName;
             info.pwszPassword = password;
-            info.dwFlags = 1;
+            info.dwFlags = CRYPT_EXPORTABLE;
 
-            bool result = CryptUIWizImport(1, IntPtr.Zero, IntPtr.Zero, ref info, IntPtr.Zero);
+            bool result = CryptUIWizImport(CRYPTUI_WIZ_NO_UI, IntPtr.Zero, IntPtr.Zero, ref info, IntPtr.Zero);
 
             if (!result)
                 throw new Exception(Marshal.GetLastWin32Error().ToString());
