@@ -151,7 +151,7 @@ namespace BelvaTia
             store.Open(OpenFlags.OpenExistingOnly);
             try
             {
-                X509Certificate2Collection collection = (X509Certificate2Collection)store.Certificates;
+                X509Certificate2Collection collection = store.Certificates;
                 // validOnly is false, so an expired or revoked certificate with this serial is
                 // still found and exported.
                 collection = collection.Find(X509FindType.FindBySerialNumber, SN, false);
@@ -193,7 +193,7 @@ namespace BelvaTia
             try
             {
                 int TWCACertCount = 0;
-                X509Certificate2Collection collection = (X509Certificate2Collection)store.Certificates;
+                X509Certificate2Collection collection = store.Certificates;
                 // FindBySubjectName matches a substring of the subject and validOnly is false, so
                 // expired and revoked certificates are listed too.
                 collection = collection.Find(X509FindType.FindBySubjectName, TWCACertCN, false);
@@ -223,7 +223,7 @@ namespace BelvaTia
                 // Both arguments are matched as subject-name substrings. Results of this second
                 // search go after the first ones at offset TWCACertCount, so ClientCert must have
                 // room for the combined count.
-                collection = (X509Certificate2Collection)store.Certificates;
+                collection = store.Certificates;
                 collection = collection.Find(X509FindType.FindBySubjectName, CHTCertCN, false);
 
                 for (int i = 0; i < collection.Count; i++)
@@ -514,8 +514,7 @@ namespace BelvaTia
 
                 PingReply pr = ping.Send(PingIP, timeout, buffer, po);
 
-                int pingtime;
-                pingtime = Convert.ToInt32(pr.RoundtripTime.ToString());
+                int pingtime = Convert.ToInt32(pr.RoundtripTime);
 
                 // Status is compared by its enum name. Replies slower than the 1600 ms timeout are
                 // not Success, so code 2 covers only 900–1599 ms; e.g. 120 ms gives 1 (green), 950
@@ -780,8 +779,7 @@ namespace BelvaTia
                 {
                     using (var rspStream = new StreamReader(response.GetResponseStream(), Encoding.GetEncoding("big5")))
                     {
-                        string strHTML = rspStream.ReadToEnd();
-                        return strHTML;
+                        return rspStream.ReadToEnd();
                     }
                 }
             }

@@ -49,11 +49,11 @@ namespace BelvaTia
                 return;
             }
             this.Exten_Date_Btn.Enabled = false;
-            object[] objArray = new object[6] { (object) this.providerName, (object) this.containerName, (object) this.providerType, (object) this.keySpec, (object) Env.ReCert, (object) true };
+            object[] objArray = new object[6] { this.providerName, this.containerName, this.providerType, this.keySpec, Env.ReCert, true };
             object obj = Activator.CreateInstance(this.CspTool);
-            if (Convert.ToInt32(this.CspTool.InvokeMember("ContainerImportCert", System.Reflection.BindingFlags.InvokeMethod, (System.Reflection.Binder) null, obj, objArray)) != 0)
+            if (Convert.ToInt32(this.CspTool.InvokeMember("ContainerImportCert", System.Reflection.BindingFlags.InvokeMethod, null, obj, objArray)) != 0)
             {
-                long num = Convert.ToInt32(this.CspTool.InvokeMember("GetLastRV", System.Reflection.BindingFlags.InvokeMethod, (System.Reflection.Binder) null, obj, (object[]) null));
+                long num = Convert.ToInt32(this.CspTool.InvokeMember("GetLastRV", System.Reflection.BindingFlags.InvokeMethod, null, obj, null));
                 log.Error("憑證安裝失敗:" + Convert.ToString(num));
                 this.Exten_LisBox.Items.Clear();
                 this.Exten_LisBox.Items.Add(ResursFile.GetString("msg_Extern_Y_Inst_N") + "\n" + ResursFile.GetString("msg_DLAndIns"));
@@ -279,31 +279,28 @@ namespace BelvaTia
             {
                 if (string.IsNullOrEmpty(Env.CertChain))
                 {
-                    blnResult = true;
-                    return blnResult;
+                    return true;
                 }
                 obj = Activator.CreateInstance(this.CertTool);
                 string[] strCertChains = Env.CertChain.Split(';');
                 string strRootCert = strCertChains[0];
                 string strMiddleCert = strCertChains[1];
                 object[] objArray = new object[2] { strRootCert, true };
-                lngReturn = Convert.ToInt32(this.CertTool.InvokeMember("StoreImportCert", System.Reflection.BindingFlags.InvokeMethod, (System.Reflection.Binder) null, obj, objArray));
+                lngReturn = Convert.ToInt32(this.CertTool.InvokeMember("StoreImportCert", System.Reflection.BindingFlags.InvokeMethod, null, obj, objArray));
                 if (lngReturn != 0 && lngReturn != -2146885627)
                 {
-                    log.Error("憑證鍊(根憑證)安裝失敗:" + Convert.ToInt32(this.CertTool.InvokeMember("GetLastRV", System.Reflection.BindingFlags.InvokeMethod, (System.Reflection.Binder) null, obj, (object[]) null)));
+                    log.Error("憑證鍊(根憑證)安裝失敗:" + Convert.ToInt32(this.CertTool.InvokeMember("GetLastRV", System.Reflection.BindingFlags.InvokeMethod, null, obj, null)));
                     MessageBox.Show(ResursFile.GetString("msg_InstCertChainFailed") + "\n" + lngReturn, ResursFile.GetString("msg_Error"));
-                    blnResult = false;
-                    return blnResult;
+                    return false;
                 }
                 objArray[0] = strMiddleCert;
                 objArray[1] = true;
-                lngReturn = Convert.ToInt32(this.CertTool.InvokeMember("StoreImportCert", System.Reflection.BindingFlags.InvokeMethod, (System.Reflection.Binder) null, obj, objArray));
+                lngReturn = Convert.ToInt32(this.CertTool.InvokeMember("StoreImportCert", System.Reflection.BindingFlags.InvokeMethod, null, obj, objArray));
                 if (lngReturn != 0 && lngReturn != -2146885627)
                 {
-                    log.Error("憑證鍊(中繼憑證)安裝失敗:" + Convert.ToInt32(this.CertTool.InvokeMember("GetLastRV", System.Reflection.BindingFlags.InvokeMethod, (System.Reflection.Binder) null, obj, (object[]) null)));
+                    log.Error("憑證鍊(中繼憑證)安裝失敗:" + Convert.ToInt32(this.CertTool.InvokeMember("GetLastRV", System.Reflection.BindingFlags.InvokeMethod, null, obj, null)));
                     MessageBox.Show(ResursFile.GetString("msg_InstCertChainFailed") + "\n" + lngReturn, ResursFile.GetString("msg_Error"));
-                    blnResult = false;
-                    return blnResult;
+                    return false;
                 }
                 blnResult = true;
             }
@@ -365,11 +362,11 @@ namespace BelvaTia
                 object obj = Activator.CreateInstance(this.CertTool);
                 string InData = "313233";
 
-                object[] objArray = new object[7] { (object) "", (object) Env.CertSN, (object) "", (object) 0, (object) InData, (object) false, (object) 0 };
-                strData = (string) this.CertTool.InvokeMember("RSAP7SignExByCNHex", System.Reflection.BindingFlags.InvokeMethod, (System.Reflection.Binder) null, obj, objArray);
+                object[] objArray = new object[7] { "", Env.CertSN, "", 0, InData, false, 0 };
+                strData = (string) this.CertTool.InvokeMember("RSAP7SignExByCNHex", System.Reflection.BindingFlags.InvokeMethod, null, obj, objArray);
                 if (string.IsNullOrEmpty(strData))
                 {
-                    long num = Convert.ToInt32(this.CertTool.InvokeMember("GetLastRV", System.Reflection.BindingFlags.InvokeMethod, (System.Reflection.Binder) null, obj, (object[]) null));
+                    long num = Convert.ToInt32(this.CertTool.InvokeMember("GetLastRV", System.Reflection.BindingFlags.InvokeMethod, null, obj, null));
                     log.Error("簽章失敗:" + Convert.ToString(num));
                     this.Test_Cert_LisBox.Items.Add(ResursFile.GetString("msg_PKCS7") + ResursFile.GetString("Failed"));
                     this.Test_Cert_LisBox.Items.Add(Convert.ToString(num));
@@ -380,7 +377,7 @@ namespace BelvaTia
                 this.Test_Cert_LisBox.Items.Add("");
                 object[] objArray2 = new object[1] { strData };
 
-                bool boolTmp = (bool) this.CertTool.InvokeMember("RSAP7SignedDataVerify", System.Reflection.BindingFlags.InvokeMethod, (System.Reflection.Binder) null, obj, objArray2);
+                bool boolTmp = (bool) this.CertTool.InvokeMember("RSAP7SignedDataVerify", System.Reflection.BindingFlags.InvokeMethod, null, obj, objArray2);
                 string Signature = ConvertHexStringToBase64(strData);
                 string Urldata = "FuncID=PKCS7Verify&hKey=" + Env.hKey + "&Language=" + Env.LANG + "&PKCS7Signature=" + HttpUtility.UrlEncode(Signature);
                 string Requrl = Env.AssistantAPUrl + "PKCS7Verify.jsp";

@@ -402,11 +402,10 @@ namespace BelvaTia
             {
                 // A bare name is resolved under DownLoadPath; a full path is read as it is.
                 System.Diagnostics.FileVersionInfo versionInfo = System.Diagnostics.FileVersionInfo.GetVersionInfo(Path.Combine(DownLoadPath, FilePath));
-                string strReturn = string.Format("{0}.{1}.{2}.{3}", versionInfo.FileMajorPart,
+                return string.Format("{0}.{1}.{2}.{3}", versionInfo.FileMajorPart,
                                              versionInfo.FileMinorPart,
                                              versionInfo.FileBuildPart,
                                              versionInfo.FilePrivatePart);
-                return strReturn;
             }
             catch (Exception ex)
             {
@@ -645,7 +644,7 @@ namespace BelvaTia
                             if (!String.IsNullOrEmpty(ValueItem2))
                             {
                                 SilverLight3264[1, 0] = "64";
-                                SilverLight3264[1, 1] = ValueItem2.ToString();
+                                SilverLight3264[1, 1] = ValueItem2;
                                 if (SilverLight3264[1, 1] != "" && SilverLight3264[1, 1] != "0")
                                     BothSetupOK++;
                             }

@@ -408,7 +408,7 @@ namespace BelvaTia
 				PC_Info_Label.Text += GetDefaultBrowerName() + "\n" + "\n";
 
 				PC_Info_Tag_Label.Text += "IE" + ResursFile.GetString("Version") + "：\n" + "\n";
-				PC_Info_Label.Text += value.ToString() + "\n" + "\n";
+				PC_Info_Label.Text += value + "\n" + "\n";
 				
 				PC_Info_Tag_Label.Text += ResursFile.GetString("User_Name") + "：\n\n";
 				PC_Info_Label.Text += HostName + "\n\n";

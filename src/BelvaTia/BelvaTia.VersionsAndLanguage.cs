@@ -570,7 +570,7 @@ namespace BelvaTia
                 Stream so = new FileStream(filename, FileMode.Create);
                 long totalDownloadedByte = 0;
                 byte[] by = new byte[1024];
-                int osize = st.Read(by, 0, (int)by.Length);
+                int osize = st.Read(by, 0, by.Length);
                 while (osize > 0)
                 {
                     totalDownloadedByte = osize + totalDownloadedByte;
@@ -580,7 +580,7 @@ namespace BelvaTia
                     {
                         prog.Value = (int)totalDownloadedByte;
                     }
-                    osize = st.Read(by, 0, (int)by.Length);
+                    osize = st.Read(by, 0, by.Length);
 
                     percent = (float)totalDownloadedByte / (float)totalBytes * 100;
 
@@ -652,8 +652,7 @@ namespace BelvaTia
                     //取得exe路徑
                     appPath = proc.Modules[0].FileName;
                     System.Diagnostics.FileVersionInfo FileInfo = System.Diagnostics.FileVersionInfo.GetVersionInfo(appPath);
-                    string version = FileInfo.FileVersion;
-                        return version;
+                        return FileInfo.FileVersion;
                     }
                     
                 }

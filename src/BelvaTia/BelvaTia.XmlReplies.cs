@@ -510,14 +510,9 @@ namespace BelvaTia
         {
             int JO = 0;         //和
             int I = 168;        //計數器
-            char LW;
-            string LWL;
-            string LoginWord = LogInWord;
-            for (int i = 0; i < LoginWord.Length; i++)
+            for (int i = 0; i < LogInWord.Length; i++)
             {
-                LW = LoginWord[i];
-                LWL = string.Format("{0}", (int)LW);
-                JO = (JO * 3 % 1001 + Convert.ToInt32(LWL) + I) % 1001;
+                JO = (JO * 3 % 1001 + LogInWord[i] + I) % 1001;
             }
             JO = JO % 1001;
 

@@ -712,8 +712,7 @@ namespace BelvaTia
                 btemp[j] = Convert.ToByte((Convert.ToInt32(hexString.Substring(i, 2), 16)));
                 j++;
             }
-            string sCode = Convert.ToBase64String(btemp);
-            return sCode;
+            return Convert.ToBase64String(btemp);
         }
         #endregion Method
     }
