@@ -46,7 +46,7 @@ namespace BelvaTia
                         MessageBox.Show(ResursFile.GetString("msg_DLmsg"), ResursFile.GetString("msg_Download"));
                         Directory.CreateDirectory(DownLoadPath);
                         this.FileLink = Env.dotNetURL[2];
-                        this.OpenFilePatch = DownLoadPath + Env.dotNetURL[0];
+                        this.OpenFilePath = DownLoadPath + Env.dotNetURL[0];
                         this.ReadyToDownLoad();
                         System.Threading.Thread.Sleep(3000);
                         MessageBox.Show("尚未安裝.net 45以上版本，請安裝後重新啟動小特助");
@@ -100,7 +100,7 @@ namespace BelvaTia
             {
                 // HKEY_USERS is used here, so the path is prefixed with UserSID. Versions in the
                 // path come from GoogleToolBarVer, and null skips the lookup.
-                if (IsRegeditItemExist(2, @UserSID + @"\Software\Google\Google Toolbar\" + GoogleToolBarVer + @"\Options", "ButtonPopupKiller", "0"))
+                if (IsRegeditItemExist(2, UserSID + @"\Software\Google\Google Toolbar\" + GoogleToolBarVer + @"\Options", "ButtonPopupKiller", "0"))
                     Envi_Set_DataGriViw.Rows.Add(ResursFile.GetString("Check_Env_GoogleBar"), ResursFile.GetString("Have_Set"));
                 else
                     Envi_Set_DataGriViw.Rows.Add(ResursFile.GetString("Check_Env_GoogleBar"), ResursFile.GetString("Have_Not_Set"));

@@ -319,15 +319,15 @@ namespace BelvaTia
 			if (dataDownloaded == null) {/* 下載失敗：不存檔也不執行，按鈕照樣復原 */
 				MessageBox.Show(ResursFile.GetString("msg_CantDL") + FileLink, ResursFile.GetString("msg_Download"));
 				progressBar.Visible = false;
-			} else if (OpenFilePatch == DownLoadPath + "ShowMyPC3010.exe") {/* 存取路徑 */
+			} else if (OpenFilePath == DownLoadPath + "ShowMyPC3010.exe") {/* 存取路徑 */
 				File.WriteAllBytes((DownLoadPath + "ShowMyPC3010.exe"), dataDownloaded);
 				MessageBox.Show(ResursFile.GetString("msg_DLShowPC"), ResursFile.GetString("msg_Download"));
 				progressBar.Visible = false;
-			} else if (OpenFilePatch == DownLoadPath + Env.TeamviewerURL[0]) {/* 存取路徑 */
+			} else if (OpenFilePath == DownLoadPath + Env.TeamviewerURL[0]) {/* 存取路徑 */
 				File.WriteAllBytes((DownLoadPath + Env.TeamviewerURL[0]), dataDownloaded);
 				MessageBox.Show(ResursFile.GetString("msg_DLTeamView"), ResursFile.GetString("msg_Download"));
 				progressBar.Visible = false;
-			} else if (OpenFilePatch == DownLoadPath + Env.dotNetURL[0]) { /* 存取路徑 */
+			} else if (OpenFilePath == DownLoadPath + Env.dotNetURL[0]) { /* 存取路徑 */
 				File.WriteAllBytes((DownLoadPath + Env.dotNetURL[0]), dataDownloaded);
 				MessageBox.Show(ResursFile.GetString("msg_DLdotNet"), ResursFile.GetString("msg_Download"));
 				progressBar.Visible = false;
@@ -335,17 +335,17 @@ namespace BelvaTia
 
 			//開檔後按鈕復原
 
-			if (OpenFilePatch != DownLoadPath + Env.dotNetURL[0]) {/* 存取路徑 */
+			if (OpenFilePath != DownLoadPath + Env.dotNetURL[0]) {/* 存取路徑 */
 				ShowMyPC_Btn.Size = new Size(ShowMyPC_Btn.Width, ShowMyPC_Btn_H);
 				TeamViewer_Btn.Size = new Size(TeamViewer_Btn.Width, TeamViewer_Btn_H);
 			}
 			Process p;
 			try {
 				p = new Process();
-				p.StartInfo.FileName = OpenFilePatch;
+				p.StartInfo.FileName = OpenFilePath;
 				if (dataDownloaded != null)
 					p.Start();
-				if (OpenFilePatch != DownLoadPath + Env.dotNetURL[0]) {/* 存取路徑 */
+				if (OpenFilePath != DownLoadPath + Env.dotNetURL[0]) {/* 存取路徑 */
 					ShowMyPC_Btn.Enabled = true;
 					TeamViewer_Btn.Enabled = true;
 				}

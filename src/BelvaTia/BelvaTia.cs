@@ -107,7 +107,7 @@ namespace BelvaTia
         string Extenrtn = "";
 
         string FileLink = "";
-        string OpenFilePatch = "";
+        string OpenFilePath = "";
 
         string providerName = "Microsoft Enhanced Cryptographic Provider v1.0";
         int protectFlag;
@@ -610,14 +610,14 @@ namespace BelvaTia
         private void ShowMyPC_Btn_Click(object sender, EventArgs e)
         {
             FileLink = Env.ShowMyPCURL;
-            OpenFilePatch = DownLoadPath + "ShowMyPC3010.exe";
+            OpenFilePath = DownLoadPath + "ShowMyPC3010.exe";
             HoldDownLoadBtn(ShowMyPC_Btn);
         }
 
         private void TeamViewer_Btn_Click(object sender, EventArgs e)
         {
             FileLink = Env.TeamviewerURL[2];
-            OpenFilePatch = DownLoadPath + Env.TeamviewerURL[0];
+            OpenFilePath = DownLoadPath + Env.TeamviewerURL[0];
             HoldDownLoadBtn(TeamViewer_Btn);
         }
 
