@@ -2,11 +2,6 @@ namespace BelvaTia
 {
     using System;
     using System.Drawing;
-    using System.Drawing.Imaging;
-    using System.Resources;
-    using System.Runtime.CompilerServices;
-    using System.Runtime.InteropServices;
-    using System.Web;
     using System.Windows.Forms;
 
     public partial class BelvaTia : Form
