@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -33,14 +34,23 @@ namespace BelvaTia.Tests
                 WindowsTests.SetEnv("AppMinVer", "10.0.0.0");
                 Assert.False(ui.Form.checkHelpVer());
             }
-            // A framework 4.0 (release below 4.5's 378389) counts as missing.
+            // A framework 4.0 (release below 4.5's 378389) counts as missing, and its installer is
+            // downloaded and started.
+            string installer = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(global::BelvaTia.BelvaTia).Assembly.Location), "dotNetFx45.exe");
+            System.IO.File.Delete(installer);
             Microsoft.Win32.RegistryKey ndp = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\NET Framework Setup\NDP\v4\Full\", true);
             object release = ndp.GetValue("Release");
             ndp.SetValue("Release", 30319);
             try
             {
                 using (FormDriver ui = new FormDriver())
-                    Assert.Contains("|尚未安裝 .NET Framework 4.5 以上版本", ui.TakeMessages());
+                {
+                    string started = System.Environment.GetEnvironmentVariable("BELVATIA_INSTALLER_LOG");
+                    Assert.True(ui.WaitFor(() => System.IO.File.Exists(started) && System.IO.File.ReadAllText(started).Contains(installer + "\n")));
+                    List<string> messages = ui.TakeMessages();
+                    Assert.Contains("|尚未安裝 .NET Framework 4.5 以上版本", messages);
+                    Assert.Contains("檔案下載|.NET Framework 下載完成", messages);
+                }
             }
             finally
             {
