@@ -13,6 +13,19 @@ namespace BelvaTia.Tests
     [Collection("UI")]
     public class ServerTests
     {
+        /// <summary>A file in the program's folder, where its downloads are saved.</summary>
+        private static string BesideTheProgram(string name)
+        {
+            return System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(global::BelvaTia.BelvaTia).Assembly.Location), name);
+        }
+
+        /// <summary>Waits until the stand-in installer records that it was started from the path.</summary>
+        private static bool InstallerStarted(FormDriver ui, string path, int seconds = 30)
+        {
+            string started = System.Environment.GetEnvironmentVariable("BELVATIA_INSTALLER_LOG");
+            return ui.WaitFor(() => System.IO.File.Exists(started) && System.IO.File.ReadAllText(started).Contains(path + "\n"), seconds);
+        }
+
         [Fact]
         public void Start_ChecksTheEnvironmentListsBranchesAndPassesTheVersionGate()
         {
@@ -36,7 +49,7 @@ namespace BelvaTia.Tests
             }
             // A framework 4.0 (release below 4.5's 378389) counts as missing, and its installer is
             // downloaded and started.
-            string installer = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(global::BelvaTia.BelvaTia).Assembly.Location), "dotNetFx45.exe");
+            string installer = BesideTheProgram("dotNetFx45.exe");
             System.IO.File.Delete(installer);
             Microsoft.Win32.RegistryKey ndp = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\NET Framework Setup\NDP\v4\Full\", true);
             object release = ndp.GetValue("Release");
@@ -45,8 +58,7 @@ namespace BelvaTia.Tests
             {
                 using (FormDriver ui = new FormDriver())
                 {
-                    string started = System.Environment.GetEnvironmentVariable("BELVATIA_INSTALLER_LOG");
-                    Assert.True(ui.WaitFor(() => System.IO.File.Exists(started) && System.IO.File.ReadAllText(started).Contains(installer + "\n")));
+                    Assert.True(InstallerStarted(ui, installer));
                     List<string> messages = ui.TakeMessages();
                     Assert.Contains("|尚未安裝 .NET Framework 4.5 以上版本", messages);
                     Assert.Contains("檔案下載|.NET Framework 下載完成", messages);
@@ -230,7 +242,7 @@ namespace BelvaTia.Tests
         [Fact]
         public void EnvironmentSetup_SetsIeAndTlsRegistersTheComponentAndDownloadsIt()
         {
-            string dll = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(global::BelvaTia.BelvaTia).Assembly.Location), "JrsysMSCrypto.dll");
+            string dll = BesideTheProgram("JrsysMSCrypto.dll");
             System.IO.File.Delete(dll);
             // IE's SecureProtocols may be absent: setup then turns on TLS 1.1 and 1.2 alone.
             using (Microsoft.Win32.RegistryKey settings = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Internet Settings", true))
@@ -272,7 +284,7 @@ namespace BelvaTia.Tests
         [Fact]
         public void ShowMyPC_DownloadsWithProgressStartsTheInstallerThenRestoresTheButtons()
         {
-            string file = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(global::BelvaTia.BelvaTia).Assembly.Location), "ShowMyPC3010.exe");
+            string file = BesideTheProgram("ShowMyPC3010.exe");
             System.IO.File.Delete(file);
             using (FormDriver ui = new FormDriver())
             {
@@ -284,8 +296,7 @@ namespace BelvaTia.Tests
                 Assert.True(ui.WaitFor(() => ui.Get<Button>("ShowMyPC_Btn").Height == height && ui.Get<Button>("ShowMyPC_Btn").Enabled && ui.Get<Button>("TeamViewer_Btn").Enabled));
                 Assert.Equal(new[] { "檔案下載|ShowMyPC 下載完成" }, ui.TakeMessages());
                 // The downloaded file is the stand-in installer, which records where it was started.
-                string started = System.Environment.GetEnvironmentVariable("BELVATIA_INSTALLER_LOG");
-                Assert.True(ui.WaitFor(() => System.IO.File.Exists(started) && System.IO.File.ReadAllText(started).Contains(file + "\n"), 10));
+                Assert.True(InstallerStarted(ui, file, 10));
 
                 // A failed download says so and gives the buttons back.
                 WindowsTests.SetEnv("ShowMyPCURL", "https://www.downloads.example/download/missing.exe");
