@@ -248,6 +248,7 @@ namespace BelvaTia
             catch (Exception ex)
             {
                 log.Error("用憑證CN找客戶端電腦裡的憑證失敗:" + ex.ToString());
+                store.Close();
                 MessageBox.Show(ex.ToString());
                 // Returning 0 makes the caller show no rows, though ClientCert may already hold
                 // entries from this call.

@@ -134,7 +134,9 @@ namespace BelvaTia
 
             #region "取得使用者目前狀態資料，顯示於清單中"
 
-            while (CheckDownloading && !Env.DownLoadError)
+            // Each download clears CheckDownloading when it ends, failed or not; DownLoadError
+            // may still hold an earlier item's failure while the last download runs.
+            while (CheckDownloading)
             {
                 Thread.Sleep(900);
             }

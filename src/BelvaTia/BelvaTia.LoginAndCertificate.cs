@@ -374,7 +374,7 @@ namespace BelvaTia
                 if (Applyrtn == "")
                 {
                     System.Windows.Forms.MessageBox.Show(ResursFile.GetString("msg_Error_Apply") + "\n" + ResursFile.GetString("msg_CheckNet"), ResursFile.GetString("msg_Error"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
-                    Apply_Btn.Enabled = true;
+                    Apply_Btn.Invoke((MethodInvoker)delegate { Apply_Btn.Enabled = true; });
                     return;
                 }
             }

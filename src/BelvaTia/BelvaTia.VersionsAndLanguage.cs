@@ -128,9 +128,13 @@ namespace BelvaTia
 
         public void ExtenSendProVal()     //產生Thread,for  業務卡展延
         {
-            Exten_progressBar.Maximum = 100;
-            Exten_progressBar.Minimum = 0;
-            Exten_progressBar.Value = 0;
+            // This runs on its own thread: the bar is set up on the form's thread.
+            this.Invoke((MethodInvoker)delegate
+            {
+                Exten_progressBar.Maximum = 100;
+                Exten_progressBar.Minimum = 0;
+                Exten_progressBar.Value = 0;
+            });
 
             int i = 0;
             while (WaitServer && i < 100)
@@ -169,9 +173,13 @@ namespace BelvaTia
 
         public void ApplySendProVal()     //產生Thread,for  網銀憑證申請
         {
-            Apply_progressBar.Maximum = 100;
-            Apply_progressBar.Minimum = 0;
-            Apply_progressBar.Value = 0;
+            // This runs on its own thread: the bar is set up on the form's thread.
+            this.Invoke((MethodInvoker)delegate
+            {
+                Apply_progressBar.Maximum = 100;
+                Apply_progressBar.Minimum = 0;
+                Apply_progressBar.Value = 0;
+            });
 
             int i = 0;
             while (WaitServer && i < 100)
@@ -590,6 +598,7 @@ namespace BelvaTia
                 }
                 so.Close();
                 st.Close();
+                myrp.Close();
             }
             catch (System.Exception)
             {
