@@ -531,7 +531,10 @@ namespace BelvaTia
         private int[] getSecureProtocolInfo(int[] protocolArray)
         {
             int protocol = Convert.ToInt16(Registry.GetValue("HKEY_CURRENT_USER\\Software\\Microsoft\\Windows\\CurrentVersion\\Internet Settings\\", "SecureProtocols", 0));
-            int bit = protocol;
+            // Only the bits up to TLS 1.2's 0x800 are read, so TLS 1.3's 0x2000 is not taken
+            // for them, and a protocol turned off since the last check reads as off.
+            int bit = protocol & 0xFFF;
+            Array.Clear(protocolArray, 0, protocolArray.Length);
             int arrayIndex = 4;
 
             for (int i = 11; i >= 3; i -= 2)

@@ -265,6 +265,17 @@ namespace BelvaTia.Tests
                 Assert.Equal("1.0.0.10", System.Diagnostics.FileVersionInfo.GetVersionInfo(dll).FileVersion);
             }
             Assert.Equal(2560, Microsoft.Win32.Registry.GetValue(@"HKEY_CURRENT_USER\Software\Microsoft\Windows\CurrentVersion\Internet Settings", "SecureProtocols", null));
+            // TLS 1.3's bit (0x2000) is not read as TLS 1.1, and TLS turned off while the program
+            // runs is turned on again.
+            string ieSettings = @"HKEY_CURRENT_USER\Software\Microsoft\Windows\CurrentVersion\Internet Settings\";
+            Microsoft.Win32.Registry.SetValue(ieSettings, "SecureProtocols", 0x2800);
+            using (FormDriver ui = new FormDriver())
+            {
+                FormDriver.OnUi(() => Assert.Equal("尚未設定", ui.Get<DataGridView>("Envi_Set_DataGriViw").Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == "啟用 TLS 1.1").Cells[1].Value));
+                Microsoft.Win32.Registry.SetValue(ieSettings, "SecureProtocols", 0);
+                ui.Click("Envi_Set_Btn");
+            }
+            Assert.Equal(2560, Microsoft.Win32.Registry.GetValue(ieSettings, "SecureProtocols", null));
             // The version is read from the registered path, here an older copy elsewhere.
             string typeLib = @"HKEY_CURRENT_USER\SOFTWARE\Classes\TypeLib\{0DEE7654-5528-48D2-9AF0-EBB88FC36644}\1.0\0\win32";
             string older = System.IO.Path.Combine(System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "older-jrsys")).FullName, "JrsysMSCrypto.dll");
