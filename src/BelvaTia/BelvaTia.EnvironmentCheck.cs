@@ -62,7 +62,7 @@ namespace BelvaTia
             // The grid is cleared first so that running the check again does not pile up duplicate
             // rows.
             Envi_Set_DataGriViw.Rows.Clear();
-            String PostData = "hKey=HKEY_PLACEHOLDER&FuncID=VerCheck&Language=" + Env.LANG; ;
+            String PostData = "hKey=HKEY_PLACEHOLDER&FuncID=VerCheck&Language=" + Env.LANG;
             String URL = "https://www.tradeportal.example/ctsweb/VerCheck.asp";
 
 

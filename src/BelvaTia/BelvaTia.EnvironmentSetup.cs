@@ -93,12 +93,13 @@ namespace BelvaTia
                             break;
                     }
 
-                    bool registered = IsRegeditItemExist_Dll("0DEE7654-5528-48D2-9AF0-EBB88FC36644", "win32", 0);
-                    registered = IsRegeditItemExist_Dll("au_driver.dll", "win32", 6);
+                    // Called for the DLL paths they read into CheckItem row 4; the results are not needed.
+                    IsRegeditItemExist_Dll("0DEE7654-5528-48D2-9AF0-EBB88FC36644", "win32", 0);
+                    IsRegeditItemExist_Dll("au_driver.dll", "win32", 6);
                     if (UserOSBit == "64")
                     {
-                        registered = IsRegeditItemExist_Dll("865717BD-40DF-4162-836F-426EBF773167", "win64", 1);
-                        registered = IsRegeditItemExist_Dll("JrsysCryptoDllx64.dll", "win64", 7);
+                        IsRegeditItemExist_Dll("865717BD-40DF-4162-836F-426EBF773167", "win64", 1);
+                        IsRegeditItemExist_Dll("JrsysCryptoDllx64.dll", "win64", 7);
                     }
 
                     try
