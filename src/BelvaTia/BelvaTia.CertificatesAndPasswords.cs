@@ -53,15 +53,15 @@ namespace BelvaTia
             object obj = Activator.CreateInstance(this.CspTool);
             if (Convert.ToInt32(this.CspTool.InvokeMember("ContainerImportCert", System.Reflection.BindingFlags.InvokeMethod, null, obj, objArray)) != 0)
             {
-                long num = Convert.ToInt32(this.CspTool.InvokeMember("GetLastRV", System.Reflection.BindingFlags.InvokeMethod, null, obj, null));
-                log.Error("憑證安裝失敗:" + Convert.ToString(num));
+                int iErr = Convert.ToInt32(this.CspTool.InvokeMember("GetLastRV", System.Reflection.BindingFlags.InvokeMethod, null, obj, null));
+                log.Error("憑證安裝失敗:" + Convert.ToString(iErr));
                 this.Exten_LisBox.Items.Clear();
                 this.Exten_LisBox.Items.Add(ResursFile.GetString("msg_Extern_Y_Inst_N") + "\n" + ResursFile.GetString("msg_DLAndIns"));
                 if (Env.LANG == "zh-TW")
                 {
                     System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("zh-TW");
                 }
-                System.Windows.Forms.MessageBox.Show("憑證安裝失敗:" + Convert.ToString(num), "Error");
+                System.Windows.Forms.MessageBox.Show("憑證安裝失敗:" + Convert.ToString(iErr), "Error");
                 if (Env.LANG == "en-US")
                 {
                     System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
@@ -366,10 +366,10 @@ namespace BelvaTia
                 strData = (string) this.CertTool.InvokeMember("RSAP7SignExByCNHex", System.Reflection.BindingFlags.InvokeMethod, null, obj, objArray);
                 if (string.IsNullOrEmpty(strData))
                 {
-                    long num = Convert.ToInt32(this.CertTool.InvokeMember("GetLastRV", System.Reflection.BindingFlags.InvokeMethod, null, obj, null));
-                    log.Error("簽章失敗:" + Convert.ToString(num));
+                    int iErr = Convert.ToInt32(this.CertTool.InvokeMember("GetLastRV", System.Reflection.BindingFlags.InvokeMethod, null, obj, null));
+                    log.Error("簽章失敗:" + Convert.ToString(iErr));
                     this.Test_Cert_LisBox.Items.Add(ResursFile.GetString("msg_PKCS7") + ResursFile.GetString("Failed"));
-                    this.Test_Cert_LisBox.Items.Add(Convert.ToString(num));
+                    this.Test_Cert_LisBox.Items.Add(Convert.ToString(iErr));
                     this.Test_Cert_LisBox.Visible = true;
                     return;
                 }

@@ -508,28 +508,28 @@ namespace BelvaTia
         /// <param name="type">1:網路下單、語音、E-Mail下單 2:認證系統 3:語音(驗證密碼)</param>
         private void GenHKey(string LogInWord, int type)
         {
-            int JO = 0;         //和
-            int I = 168;        //計數器
+            int sum = 0;         //和
+            int offset = 168;
             for (int i = 0; i < LogInWord.Length; i++)
             {
-                JO = (JO * 3 % 1001 + LogInWord[i] + I) % 1001;
+                sum = (sum * 3 % 1001 + LogInWord[i] + offset) % 1001;
             }
-            JO = JO % 1001;
+            sum = sum % 1001;
 
             //type=1:網路下單、語音、E-Mail下單
             if (type == 1)
             {
-                Env.hKey = LogInWord + "-" + JO.ToString();
+                Env.hKey = LogInWord + "-" + sum.ToString();
             }
             //type=2:認證系統
             else if (type == 2)
             {
-                Env.hKey2 = Env.ID + "-" + JO.ToString();
+                Env.hKey2 = Env.ID + "-" + sum.ToString();
             }
             //type=3:語音(驗證密碼)
             else if (type == 3)
             {
-                Env.hKey3 = JO.ToString();
+                Env.hKey3 = sum.ToString();
             }
             return;
         }
