@@ -119,7 +119,6 @@ namespace BelvaTia
 			}
 			PWD_Mail_Text1.Text = "";
 			PWD_Mail_Text2.Text = "";
-			PWD_Mail_Text2.Text = "";
 		}
 
 		private void Clear_Temp_Btn_Click(object sender, EventArgs e)
